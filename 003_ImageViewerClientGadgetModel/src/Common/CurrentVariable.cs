@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Reflection;
 using ImageViewerClient.GadgetModel.ConnectionHelper;
-using ImageViewerClient.GadgetModel.FileSearch;
 using ImageViewerClient.GadgetModel.Utility;
-using ImageViewerClient.GadgetModel.DAO;
 
 using log4net;
 using ImageViewerClient.GadgetModel.WipeImplService;
 using ImageViewerClient.GadgetModel.Common;
-using ImageViewerClient.GadgetModel.Exception;
 
 namespace ImageViewerClient.GadgetModel.Common
 {
@@ -573,7 +570,7 @@ namespace ImageViewerClient.GadgetModel.Common
                         // on this branch.
                         this.UserInfo.Password =
                             SecretCode.DecryptString(xmlDoc.GetElementsByTagName("Password").Item(0).InnerText,
-                                                     "<ENCRYPTION_KEY>");
+                                                     ImageViewerClient.GadgetModel.Const.USRFILE_KEYS.SECRET_CODE_PASSWORD);
                     }
                     else
                     {

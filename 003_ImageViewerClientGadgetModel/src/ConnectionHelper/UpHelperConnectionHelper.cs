@@ -288,7 +288,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
                 webreq = (HttpWebRequest)WebRequest.Create((appPostUrl));
                 //イメージデータをwebサーバへのsubmitするためのrequest作成処理
                 webreq.Method = "POST";
-                webreq.Timeout = appTimeoutTime;
+                webreq.Timeout = appTimeoutTime * 1000;
 
                 webreq.ContentType = "multipart/form-data; boundary=" + boundary;
 
@@ -299,7 +299,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
                 }
                 else
                 {
-                    String uriString = appProxyAddress + ":" + appProxyPort;
+                    String uriString = "http://" + appProxyAddress + ":" + appProxyPort;
                     var objUri = new Uri(uriString);
                     webProxy.Address = objUri;
                     webreq.Proxy = webProxy;

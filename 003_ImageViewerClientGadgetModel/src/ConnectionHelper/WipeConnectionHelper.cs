@@ -274,7 +274,6 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				binding.AllowCookies = false;           //Cookieの保持を許可しない
 				binding.BypassProxyOnLocal = false;     //ローカルアドレスへのアクセスにもProxyを使う
-				binding.HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.StrongWildcard;
 
 				// These allow responses up to 120000000 bytes, about 114 MiB, buffered in memory.
 				// The reader quotas below still limit strings to 8192 characters and arrays to
@@ -297,7 +296,6 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.None;   //IIS認証の設定
 				binding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-				binding.Security.Transport.Realm = "";
 				binding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
 				binding.Security.Message.AlgorithmSuite = System.ServiceModel.Security.SecurityAlgorithmSuite.Default; //DigitalSignatureで使用する暗号化方式
 
@@ -1270,7 +1268,6 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				binding.AllowCookies = false;           //Cookieの保持を許可しない
 				binding.BypassProxyOnLocal = false;     //ローカルアドレスへのアクセスにもProxyを使う
-				binding.HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.StrongWildcard;
 
 				binding.MaxBufferSize = 120000000;
 				binding.MaxBufferPoolSize = 120000000;
@@ -1287,7 +1284,6 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.None;   //IIS認証の設定
 				binding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-				binding.Security.Transport.Realm = "";
 				binding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
 				binding.Security.Message.AlgorithmSuite = System.ServiceModel.Security.SecurityAlgorithmSuite.Default; //DigitalSignatureで使用する暗号化方式
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using ImageViewerClient.GadgetModel.ConnectionHelper;
 using ImageViewerClient.GadgetModel.ConnectionHelper.Container;
-using ImageViewerClient.GadgetModel.Exception;
 using ImageViewerClient.GadgetModel.Utility;
 using log4net;
 namespace ImageViewerClient.GadgetModel.DebugMode

@@ -8,7 +8,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using log4net;
 using System.Runtime.InteropServices;
-using ImageViewerClient.GadgetModel.Exception;
 using ImageViewerClient.GadgetModel.Utility;
 
 #endregion
