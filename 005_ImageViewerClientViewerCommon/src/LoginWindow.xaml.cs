@@ -5,6 +5,7 @@ using System.Windows.Documents;
 using System.Windows.Media.Imaging;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.ViewerCommon.Controller;
 using log4net;
 using Microsoft.Win32;
@@ -101,7 +102,7 @@ namespace ImageViewerClient.ViewerCommon
                 Hyperlink link = sender as Hyperlink;
                 if (link == null) return;
                 // Failures to start the browser are logged and the window stays open.
-                System.Diagnostics.Process.Start(link.NavigateUri.AbsoluteUri);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(link.NavigateUri.AbsoluteUri) { UseShellExecute = true });
             }
             catch (Exception ex)
             {
@@ -129,7 +130,7 @@ namespace ImageViewerClient.ViewerCommon
 
             if (inputCheck.Account(userid, password) == false)
             {
-                Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-002"),MSG_TYPE.OK);
+                Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-002"),MSG_TYPE.Information);
             }
             else
             {
@@ -143,22 +144,22 @@ namespace ImageViewerClient.ViewerCommon
                     CurrentVariable.GetInstance.ImageUploadInfo.UnUploadFolder + "/" + CurrentVariable.GetInstance.UserInfo.UserID + CurrentVariable.GetInstance.ImageUploadInfo.UnUploadExtension;
 
                 //queryPIBの実行
-                int iRet = wipeCtl.DoWIPEConnection((int)WipeConnectionType.Web_QueryPIB);
+                int iRet = wipeCtl.DoWIPEConnection((int)WIPE_CONNECTION_HELPER_NO.LOG_IN);
                 // Network and system errors are only logged and leave the window open for a retry.
                 // An authentication error also shows a message. An unknown code closes the window
                 // with a false result.
                 switch (iRet)
                 {
-                    case (int)WipeResult.Result_OK:
+                    case (int)WIPE_RESULT_CODES.NO_ERROR:
                         resultUserAuthentication = true;
                         break;
-                    case (int)WipeResult.Result_NG_Network:
-                    case (int)WipeResult.Result_NG_System:
+                    case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
+                    case (int)WIPE_RESULT_CODES.WIPE_FATAL_ERROR:
                         logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-002",iRet.ToString()));
                         break;
-                    case (int)WipeResult.Result_NG_Authentication:
+                    case (int)WIPE_RESULT_CODES.LOGIN_ERROR:
                         logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-003",iRet.ToString()));
-                        Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-001"),MSG_TYPE.OK);
+                        Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-001"),MSG_TYPE.Information);
                         break;
                     default:
                         logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-004",iRet.ToString()));

@@ -43,7 +43,7 @@ namespace ImageViewerClient.ViewerCommon
                 {
                     // Process.Start opens the URI with the shell's default handler. Failures are
                     // only logged.
-                    Process.Start(param.NavigateUri.AbsoluteUri);
+                    Process.Start(new ProcessStartInfo(param.NavigateUri.AbsoluteUri) { UseShellExecute = true });
                 }
             }
             catch (Exception ex)

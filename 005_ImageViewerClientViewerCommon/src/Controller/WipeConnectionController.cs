@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Reflection;
 using log4net;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.ViewerCommon;
 using ImageViewerClient.GadgetModel.Utility;
 
@@ -60,7 +61,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
         {
             logger.Info("指定したWIPE通信処理　開始");
 
-            int wipeResult = (int)ApiResultCode.RSLT_CODE_NONE;
+            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
 
             //通信処理再実行を行うかどうか
             bool retryFlg = false;
@@ -79,15 +80,15 @@ namespace ImageViewerClient.ViewerCommon.Controller
                 
                 switch (wipeResult)
                 {
-                    case (int)ApiResultCode.RSLT_CODE_SUCCESS:
+                    case (int)WIPE_RESULT_CODES.NO_ERROR:
                         {
                             logger.Info(Messages.GetInstance.getMessage("ASU-LOG-000-001", "WIPE_CONNECTION_HELPER_NO:" + wipeConnectionHelperNo.ToString()));
                             
                             break;
                         }
 
-                    case (int)ApiResultCode.RSLT_CODE_SERVER_ACCESS_ERROR:
-                    case (int)ApiResultCode.RSLT_CODE_SERVER_TIMEOUT_ERROR:
+                    case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
+                    case (int)WIPE_RESULT_CODES.TIMEOUT:
                         {
                             //接続不可能エラー
                             //結果コードが-5000か-5001のとき、エラーダイアログを表示する
@@ -120,13 +121,13 @@ namespace ImageViewerClient.ViewerCommon.Controller
                             break;
                         }
 
-                    case (int)ApiResultCode.RSLT_CODE_WIPE_DIFFERENT_USER:
+                    case (int)WIPE_RESULT_CODES.LOGIN_ERROR:
                         {
                             //『-1003：認証エラー』の場合、
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-003", wipeResult.ToString()));
                             
                             //IDパスワード再入力実施する。
-                            if (!((int)WipeConnectionHelperNo.NUM_3).Equals(wipeConnectionHelperNo))
+                            if (!((int)WIPE_CONNECTION_HELPER_NO.LOG_IN).Equals(wipeConnectionHelperNo))
                             {//初回通信処理への対応
                                 LoginWindow loginWindow = new LoginWindow();
 
@@ -135,6 +136,8 @@ namespace ImageViewerClient.ViewerCommon.Controller
 
                                 //ユーザー認証画面ダイアログ表示
                                 DialogResult = loginWindow.ShowDialog();
+
+                                DialogResult = loginWindow.DialogResult;
 
                                 if (DialogResult.Value)
                                 {
@@ -152,8 +155,9 @@ namespace ImageViewerClient.ViewerCommon.Controller
                             break;
                         }
                         
-                    // Authority errors are logged with the album id and not retried.
-                    case (int)ApiResultCode.RSLT_CODE_WIPE_AUTHORITY_ERROR:
+                    // Authority errors are logged with the album id and not retried. The helper
+                    // converts the service's 7xx item authority codes to ALREADY_LOGIN.
+                    case (int)WIPE_RESULT_CODES.ALREADY_LOGIN:
 
                         {
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-002-009",
@@ -168,7 +172,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-004", wipeResult.ToString()));
                             
                             // Any other code shows a message and is not retried.
-                            Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.ERROR);
+                            Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.Error);
 
                             break;
                         }
@@ -177,9 +181,9 @@ namespace ImageViewerClient.ViewerCommon.Controller
             } while (retryFlg);
 
             // Pattern NUM_2 is always reported as success, whatever the request returned.
-            if (((int)WipeConnectionHelperNo.NUM_2).Equals(wipeConnectionHelperNo))
+            if (((int)WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION).Equals(wipeConnectionHelperNo))
             {
-                wipeResult = (int)ApiResultCode.RSLT_CODE_SUCCESS;
+                wipeResult = (int)WIPE_RESULT_CODES.NO_ERROR;
             }
 
             logger.Info("指定したWIPE通信処理　終了");
@@ -195,16 +199,16 @@ namespace ImageViewerClient.ViewerCommon.Controller
         /// <returns>結果コード</returns>
         public int DoWIPEConnectionAsync(int wipeConnectionHelperNo)
         {
-            int wipeResult = (int)ApiResultCode.RSLT_CODE_NONE;
+            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
             
             ExecuteConnection executeConnection = new ExecuteConnection();
 
             wipeResult = executeConnection.executeWIPEConnection(wipeConnectionHelperNo);
 
             // Same as in DoWIPEConnection: pattern NUM_2 always reports success.
-            if (((int)WipeConnectionHelperNo.NUM_2).Equals(wipeConnectionHelperNo))
+            if (((int)WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION).Equals(wipeConnectionHelperNo))
             {
-                wipeResult = (int)ApiResultCode.RSLT_CODE_SUCCESS;
+                wipeResult = (int)WIPE_RESULT_CODES.NO_ERROR;
             }
 
             //呼び出し元で例外ハンドリング、結果コードハンドリングをすること
