@@ -303,11 +303,7 @@ namespace ImageViewerClient.GadgetModel.Utility
 
             // Only the boolean is inverted for the caller; intPort keeps the parsed value either
             // way.
-            flag = int.TryParse(port, out intPort);
-            if (flag)
-            {
-                flag = false;
-            }
+            flag = !int.TryParse(port, out intPort);
 
             return flag;
         }
