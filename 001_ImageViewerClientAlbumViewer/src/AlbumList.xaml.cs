@@ -73,7 +73,7 @@ namespace ImageViewerClient.AlbumViewer
             if (File.Exists(vfileName))
             {
                 ImageViewerClient.GadgetModel.Utility.IniFile ini = new ImageViewerClient.GadgetModel.Utility.IniFile(vfileName);
-                System.Diagnostics.Process.Start(ini.IniReadValue("StorageLink", "Url"));
+                System.Diagnostics.Process.Start(new ProcessStartInfo(ini.IniReadValue("StorageLink", "Url")) { UseShellExecute = true });
             }
         }
 

@@ -97,21 +97,21 @@ namespace ImageViewerClient.AlbumViewer
             if (File.Exists(storageLinkInfoPath))
             {
                 IniFile ini = new IniFile(storageLinkInfoPath);
-                Process.Start(ini.IniReadValue("StorageLink", "Url"));
+                Process.Start(new ProcessStartInfo(ini.IniReadValue("StorageLink", "Url")) { UseShellExecute = true });
             }
         }
 
         private void GotoOrderPhotoBook(object sender, RoutedEventArgs e)
         {
             // The configured Url is a format string whose {0} receives the current session id.
-            orderPhotoBookUri = string.Format(orderPhotoBookUri, CurrentVariable.GetInstance.CurrentSessionId);
-            Process.Start(orderPhotoBookUri);
+            string uri = string.Format(orderPhotoBookUri, CurrentVariable.GetInstance.CurrentSessionId);
+            Process.Start(new ProcessStartInfo(uri) { UseShellExecute = true });
         }
 
         private void GotoOrderImagePrint(object sender, RoutedEventArgs e)
         {
-            orderImagePrintUri = string.Format(orderImagePrintUri, CurrentVariable.GetInstance.CurrentSessionId);
-            Process.Start(orderImagePrintUri);
+            string uri = string.Format(orderImagePrintUri, CurrentVariable.GetInstance.CurrentSessionId);
+            Process.Start(new ProcessStartInfo(uri) { UseShellExecute = true });
         }
 
         /// <summary>
@@ -201,13 +201,13 @@ namespace ImageViewerClient.AlbumViewer
                 }
                 else
                 {
-                    Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-004-001"), MSG_TYPE.ERROR);
+                    Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-004-001"), MSG_TYPE.Error);
                     GotoListPage(this, null);
                 }
             }
             else if (result == -1008)
             {
-                Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-004-002"), MSG_TYPE.ERROR);
+                Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-004-002"), MSG_TYPE.Error);
                 GotoListPage(this, null);
             }
         }
