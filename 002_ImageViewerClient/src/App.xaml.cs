@@ -16,6 +16,7 @@ using System.Xml;
 using ImageViewerClient.AlbumViewer;
 using ImageViewerClient.GadgetModel;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.GadgetModel.ConnectionHelper;
 using ImageViewerClient.GadgetModel.ConnectionHelper.VersionUp;
 using ImageViewerClient.GadgetModel.Utility;
@@ -102,7 +103,7 @@ namespace ImageViewerClient
                             {
                                 CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
                                 //Wipeセッション開始
-                                int result = new WipeConnectionController().DoWIPEConnection((int)WipeConnectionHelper.ActionType.OpenSession);
+                                int result = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
 
                                 if (result == 0)
                                 {
@@ -115,6 +116,12 @@ namespace ImageViewerClient
                                         gadgetWindow.ApplyConfigSettingsEvent += this.slideshow_ApplyConfigSettingsEvent;
                                         gadgetWindow.OkConfigSettingsEvent += this.slideshow_OkConfigSettingsEvent;
                                         gadgetWindow.Show();
+
+                                        // 起動引数「/navigation」の場合、各画面を個別に開くナビゲーション画面も表示する
+                                        if (e.Args.Contains("/navigation"))
+                                        {
+                                            new ImageViewerClient.AutoStorageUploader.WindowNavigation().Show();
+                                        }
                                     }
                                     else
                                     {
@@ -290,7 +297,7 @@ namespace ImageViewerClient
                 logger.Debug("WIPEセッション終了");
                 if (!string.IsNullOrEmpty(CurrentVariable.GetInstance.CurrentSessionId))
                 {
-                    new WipeConnectionController().DoWIPEConnection((int)WipeConnectionHelper.ActionType.CloseSession);
+                    new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION);
                     CurrentVariable.GetInstance.CurrentSessionId = null;
                 }
 
@@ -430,11 +437,12 @@ namespace ImageViewerClient
                         // Vupモジュール(バージョンアップ実施)
                         Process.Start(SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_ASU_Vup);
                     }
-                    else if (objOS.Version.Major == 6)      // Vista、7、Server2008、Server2008R2 OSが6.0、6.1
+                    else if (objOS.Version.Major >= 6)      // Vista、7、Server2008、Server2008R2 OSが6.0、6.1、以降(10等)
                     {
                         Process p = new Process();
                         p.StartInfo.FileName =  SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_ASU_Vup;
                         p.StartInfo.Verb = "RunAs";
+                        p.StartInfo.UseShellExecute = true;
                         p.Start();
                         p.WaitForExit();
                         p.Close();
@@ -495,7 +503,7 @@ namespace ImageViewerClient
                     if (resultCode == 0)
                     {
                         // キャンペーン関連ファイルの解凍
-                        using (ZipFile zip1 = ZipFile.Read(SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_CampaignInfo, System.Text.Encoding.GetEncoding("shift_jis")))
+                        using (ZipFile zip1 = ZipFile.Read(SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_CampaignInfo, new ReadOptions { Encoding = System.Text.Encoding.GetEncoding("shift_jis") }))
                         {
                             //上書きコピー
                             zip1.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
@@ -836,7 +844,7 @@ namespace ImageViewerClient
             #region アプリケーション設定ファイル【AppConfig.xml】Check
 
             //実行Mode
-            if (!ConfigurationManager.AppSettings["OnlineMode"].Equals(((int)CommConst.ApplicationMode.Online).ToString()))
+            if (!ConfigurationManager.AppSettings["OnlineMode"].Equals(EXECUTE_MODE.ON_LINE.ToString()))
             {
                 logger.Error(Messages.GetInstance.getMessage("ASU-LOG-001-006", "アプリケーション設定ファイル", "実行Mode"));
                 return false;
@@ -1343,7 +1351,7 @@ namespace ImageViewerClient
                 {
                     string message = Messages.GetInstance.getMessage("ASU-ASC-002-006");
                     logger.Error(message);
-                    uploadController.ShowBalloon(ImageUploadController.ShowBalloonType.NoUploadImage, message);
+                    uploadController.ShowBalloon(ImageUploadController.ShowBalloonType.error, message);
                     File.Delete(CurrentVariable.GetInstance.ImageUploadInfo.UnUploadFile);
                     return;
                 }
