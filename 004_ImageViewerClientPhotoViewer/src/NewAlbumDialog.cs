@@ -1,7 +1,5 @@
 using ImageViewerClient.GadgetModel.Common;
-using ImageViewerClient.GadgetModel.Data.jalsazo;
-using ImageViewerClient.GadgetModel.Data;
-using ImageViewerClient.GadgetModel.Data.JalsaZoResult;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.ViewerCommon.Controller;
 using ImageViewerClient.AlbumViewer;
@@ -108,7 +106,7 @@ namespace ImageViewerClient.PhotoViewer
             {
                 // The dialog stays open on a blank name so the user can correct it. The result
                 // flag and name were already cleared above.
-                Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-002"), MSG_TYPE.TYPE_ERROR);
+                Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-002"), MSG_TYPE.Error);
             }
             else
             {
@@ -120,7 +118,7 @@ namespace ImageViewerClient.PhotoViewer
                 WipeConnectionController controler = new WipeConnectionController();
                 // Only a return of 0 counts as success. Any other value leaves the result false,
                 // but the dialog still closes below.
-                if (0 == controler.DoWIPEConnection((int)ConnectionType.CreateAlbum))
+                if (0 == controler.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.CREATE_ALBUM))
                 {
                     logger.Debug("ストレージに新規アルバムを作成する　正常終了");
                     resultCreateNewAlbum = true;

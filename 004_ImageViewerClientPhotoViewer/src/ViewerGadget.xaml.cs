@@ -41,7 +41,7 @@ using ImageViewerClient.GadgetModel.Common;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.GadgetModel.ConnectionHelper;
 using ImageViewerClient.GadgetModel.ConnectionHelper.Container;
-using TaskInformation = ImageViewerClient.GadgetModel.Common.CurrentVariable.TaskInformation;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.ViewerCommon;
 
 namespace ImageViewerClient.PhotoViewer
@@ -375,7 +375,7 @@ namespace ImageViewerClient.PhotoViewer
                     if(null == CurrentVariable.GetInstance.NotifyIcon) CurrentVariable.GetInstance.NotifyIcon = new NotifyIcon();
                     StartChangeUploadIcon();
                     UpdateTips();
-                    new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                    new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                     //バックグラウンドアップロード開始
                     this._imgUploadBackgroundWorker.RunWorkerAsync();
                 }
@@ -469,11 +469,9 @@ namespace ImageViewerClient.PhotoViewer
                     client.OpenReadCompleted += delegate(object _sender, OpenReadCompletedEventArgs _e)
                     {
                         Debug.WriteLine("First Image Loaded");
-                        if (_e.Error != null)
+                        // A failed load leaves the frame empty (_e.Result throws then); ++photoIndex below skips it.
+                        if (_e.Error == null)
                         {
-                            ++photoIndex; // skip to next photo if error occurs
-                        }
-
                         BitmapImage bitmapImage = new BitmapImage();
                         this.ima_SlideShowPhoto.BeginInit();
                         bitmapImage.BeginInit();
@@ -482,6 +480,7 @@ namespace ImageViewerClient.PhotoViewer
                         this.ima_SlideShowPhoto.Source = bitmapImage;
                         this.ima_SlideShowPhoto.Visibility = System.Windows.Visibility.Visible;
                         this.ima_SlideShowPhoto.EndInit();
+                        }
 
                         //スライドショー表示
                         bod_SlideShowFrame.Opacity = 1;
@@ -598,7 +597,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
 
                 Debug.WriteLine("Begin Wipe Access");
-                int _ret = new WipeConnectionController().DoWIPEConnectionAsync((int)TaskInformation.TaskAlbumList);
+                int _ret = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
                 Debug.WriteLine("Wipe Access Done : Result = " + _ret);
 
                 if (0 == _ret)
@@ -668,7 +667,7 @@ namespace ImageViewerClient.PhotoViewer
                             }
                             break;
                         case (int)WIPE_RESULT_CODES.TIMEOUT:
-                        case (int)WIPE_RESULT_CODES.CONNECTION_FAIL:
+                        case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.TIMEOUT");
                             // IsBusy is already false while RunWorkerCompleted runs, so the worker
                             // can be restarted from its own completion.
@@ -678,7 +677,7 @@ namespace ImageViewerClient.PhotoViewer
 
                                 StartChangeUploadIcon();
                                 UpdateTips();
-                                _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                                _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                                 this.cob_AlbumSelect.IsEnabled = false;
                                 while (_albumDwnloadBackgroundWorker.IsBusy)
                                 {
@@ -697,7 +696,7 @@ namespace ImageViewerClient.PhotoViewer
                             Debug.WriteLine("WIPE_RESULT_CODES.FATAL_ERROR");
                             logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                             this.Visibility = System.Windows.Visibility.Visible;
-                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.INFORMATION);
+                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.Information);
                             Application.Current.Shutdown();
                             break;
                         }
@@ -818,7 +817,7 @@ namespace ImageViewerClient.PhotoViewer
                     //アルバムIDを指定する。
                     WipeConnectionParameter.GetInstance.AlbumId = CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs[0];
                     //画像リスト取得
-                    int _ret = new WipeConnectionController().DoWIPEConnectionAsync((int)TaskInformation.TaskImageList);
+                    int _ret = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_IMAGE_LIST);
 
                     if ((int)WIPE_RESULT_CODES.NO_ERROR == _ret)
                     {
@@ -874,14 +873,14 @@ namespace ImageViewerClient.PhotoViewer
                             }
                             break;
                         case (int)WIPE_RESULT_CODES.TIMEOUT:
-                        case (int)WIPE_RESULT_CODES.CONNECTION_FAIL:
+                        case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
                             if (ShowAlertDialog())
                             {
                                 CurrentVariable.GetInstance.Reconnected = true;
 
                                 StartChangeUploadIcon();
                                 UpdateTips();
-                                _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                                _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                                 // Restarting from its own completion is allowed because IsBusy is
                                 // false here, and Reconnected makes DoWork apply the proxy first.
                                 this._imgDwnloadBackgroundWorker.RunWorkerAsync();
@@ -894,7 +893,7 @@ namespace ImageViewerClient.PhotoViewer
                         case (int)WIPE_RESULT_CODES.FATAL_ERROR:
                             logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                             this.Visibility = System.Windows.Visibility.Visible;
-                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.INFORMATION, this);
+                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.Information, this);
                             Application.Current.Shutdown();
                             break;
                     }
@@ -1117,14 +1116,14 @@ namespace ImageViewerClient.PhotoViewer
                 // failure. Codes 1 to 3 are set earlier with path lists as payload.
                 if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out remaining))
                 {
-                    if (remaining != 0 && remaining == (int)API_RESULT_CODES.WIPE_API_CHECK_USER_CAPACITY_022_ERROR006)
+                    if (remaining != 0 && remaining == (int)WIPE_RESULT_CODES.LOGIN_ERROR)
                     {
                         e.Result = new object[] { 
                             4,
                             _unUpLoadFileInfoList
                         };
                     }
-                    else if (remaining == (int)WIPE_RESULT_CODES.TIMEOUT || remaining == (int)WIPE_RESULT_CODES.CONNECTION_FAIL)
+                    else if (remaining == (int)WIPE_RESULT_CODES.TIMEOUT || remaining == (int)WIPE_RESULT_CODES.CONNECTION_ERROR)
                     {
                         e.Result = new object[] { 
                             5,
@@ -1209,7 +1208,7 @@ namespace ImageViewerClient.PhotoViewer
                                         }
                                         StartChangeUploadIcon();
                                         UpdateTips();
-                                        new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                                        new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                                         if (!this._imgUploadBackgroundWorker.IsBusy)
                                         {
                                             this._imgUploadBackgroundWorker.RunWorkerAsync(_unUpLoadFileInfoList);
@@ -1230,7 +1229,7 @@ namespace ImageViewerClient.PhotoViewer
                                     }
                                     StartChangeUploadIcon();
                                     UpdateTips();
-                                    new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                                    new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                                     // A running upload drains the shared queue until it is empty,
                                     // so files appended while it is busy are uploaded by that same
                                     // run.
@@ -1247,7 +1246,7 @@ namespace ImageViewerClient.PhotoViewer
                                 // unsupported extension.
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-ASC-002-009"));
                                 this.Visibility = System.Windows.Visibility.Visible;
-                                MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-002-009"), MSG_TYPE.INFORMATION, this);
+                                MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-002-009"), MSG_TYPE.Information, this);
                             }
                             break;
                         case 1:
@@ -1255,21 +1254,21 @@ namespace ImageViewerClient.PhotoViewer
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(
                                 MessageBox.GetInstance.getMessage("ASU-ASC-002-002", ApplicationResource.GetInstance.EnableUploadFolderCount),
-                                MSG_TYPE.INFORMATION, this);
+                                MSG_TYPE.Information, this);
                             break;
                         case 2:
                             logger.Error("「画像アップロードリスト」と選択しているファイル数が多すぎます。ファイル数を{0}以下に減らしてください。");
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(
                                 MessageBox.GetInstance.getMessage("ASU-ASC-002-004", ApplicationResource.GetInstance.EnableUploadFileCount),
-                                MSG_TYPE.INFORMATION, this);
+                                MSG_TYPE.Information, this);
                             break;
                         case 3:
                             logger.Error("拡張子jpeg/jpg以外のファイルは無視されますが処理を続けてよろしいですか？");
                             this.Visibility = System.Windows.Visibility.Visible;
                             if (MessageBoxResult.Yes == MessageBox.GetInstance.ShowMsg(
                                 MessageBox.GetInstance.getMessage("ASU-ASC-002-007"),
-                                MSG_TYPE.YES_NO, this))
+                                MSG_TYPE.WarningYesNo, this))
                             {
                                 // Reruns validation on the full file list with every check off, so
                                 // unsupported files are filtered out instead of rejected. The
@@ -1287,16 +1286,16 @@ namespace ImageViewerClient.PhotoViewer
                                 this.Visibility = System.Windows.Visibility.Visible;
                                 MessageBox.GetInstance.ShowMsg(
                                     MessageBox.GetInstance.getMessage("ASU-ASC-002-008"),
-                                    MSG_TYPE.INFORMATION, this);
+                                    MSG_TYPE.Information, this);
                             }
                             break;
                         case 4:
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(
                                 MessageBox.GetInstance.getMessage("ASU-ASC-003-001"),
-                                MSG_TYPE.INFORMATION, this);
+                                MSG_TYPE.Information, this);
                             CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
-                            int _rst = new WipeConnectionController().DoWIPEConnection((int)TaskInformation.TaskCheck);
+                            int _rst = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
                             if (0 == _rst)
                             {
                                 // The files are validated again only after a successful login. If
@@ -1348,7 +1347,7 @@ namespace ImageViewerClient.PhotoViewer
                         case 7:
                             logger.Error("マイフォトボックスの空き容量が不足しているため、選択された画像をアップロードすることができません。お使いのマイフォトボックスを確認して、再度アップロードして下さい。");
                             this.Visibility = System.Windows.Visibility.Visible;
-                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-002-006"), MSG_TYPE.INFORMATION, this);
+                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-002-006"), MSG_TYPE.Information, this);
                             break;
                         default:
                             break;
@@ -1373,7 +1372,7 @@ namespace ImageViewerClient.PhotoViewer
             e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL;
             if (0 < CurrentVariable.GetInstance.LstUnUploadFileInfo.Count)
             {
-                CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.UPLOAD;
+                CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.ACTIVE_FILE_UN_LOCK;
 
                 ImageUploadController imgCtr = new ImageUploadController();
                 UpHelperConnectionHelper client = new UpHelperConnectionHelper(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort, ApplicationResource.GetInstance.WipeVersion, ApplicationResource.GetInstance.OperatorId, ApplicationResource.GetInstance.RetryCount, ApplicationResource.GetInstance.RetryInterval, ApplicationResource.GetInstance.TimeoutTime);
@@ -1417,34 +1416,34 @@ namespace ImageViewerClient.PhotoViewer
                                 CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Info(MessageBox.GetInstance.getMessage("ASU-LOG-002-007", _file));
                                 break;
-                            case (int)API_RESULT_CODES.WIPE_API_DO_UPLOAD_029_ERROR003:
+                            case (int)UP_HELPER_RESULT_CODES.INVALID_IMAGE:
                                 CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
-                                new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadFail, MessageBox.GetInstance.getMessage("ASU-ASC-002-011", _file));
+                                new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-011", _file));
                                 break;
-                            case (int)API_RESULT_CODES.WIPE_API_DO_UPLOAD_029_ERROR005:
+                            case (int)UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
                                 CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
-                                new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadFail, MessageBox.GetInstance.getMessage("ASU-ASC-002-012", _file));
+                                new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-012", _file));
                                 break;
                             // Network failures stop the whole run with APP_NG. The completion
                             // handler then offers a retry or shuts down, and the queue stays
                             // intact either way.
                             case (int)WIPE_RESULT_CODES.TIMEOUT:
-                            case (int)WIPE_RESULT_CODES.CONNECTION_FAIL:
+                            case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
                                 e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-002", _ret));
                                 return;
                             // The session error stops the run with SID_ERROR, and the completion
                             // handler asks for a new login before restarting.
-                            case (int)API_RESULT_CODES.WIPE_API_CHECK_USER_CAPACITY_022_ERROR006:
+                            case (int)UP_HELPER_RESULT_CODES.AUTHORIZATION_ERROR:
                                 e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-003", _ret));
                                 return;
-                            case (int)API_RESULT_CODES.WIPE_API_DO_UPLOAD_029_ERROR001:
+                            case (int)UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
                                 CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
-                                new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadFail, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
+                                new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
                                 break;
                             // Any code not listed ends the run as FATAL_ERROR, and the completion
                             // handler shuts the application down.
@@ -1460,7 +1459,7 @@ namespace ImageViewerClient.PhotoViewer
                         // the loop moves on.
                         CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                         logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
-                        new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.UploadFail, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
+                        new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
                     }
                     logger.Info("画像ファイルアップロード処理 終了 残枚数=" + CurrentVariable.GetInstance.LstUnUploadFileInfo.Count);
                     UpdateTips();
@@ -1480,7 +1479,7 @@ namespace ImageViewerClient.PhotoViewer
             logger.Info("画像ファイルアップロード終了処理 開始");
             // Status and icon are reset before the result is checked, whatever the outcome. The
             // retry branches below start the icon again.
-            CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.STOP_UPLOAD;
+            CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.INACTIVE;
             EndChangeUploadIcon();
             UpdateTips();
 
@@ -1500,14 +1499,14 @@ namespace ImageViewerClient.PhotoViewer
                     switch ((int)e.Result)
                     {
                         case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL:
-                            _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.UploadSucceed, string.Empty);
+                            _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.end, string.Empty);
                             break;
                         case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG:
                             if (ShowAlertDialog())
                             {
                                 StartChangeUploadIcon();
                                 UpdateTips();
-                                _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                                _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                                 this._imgUploadBackgroundWorker.RunWorkerAsync();
                             }
                             else
@@ -1517,9 +1516,9 @@ namespace ImageViewerClient.PhotoViewer
                             break;
                         case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR:
                             this.Visibility = System.Windows.Visibility.Visible;
-                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-003-001"), MSG_TYPE.INFORMATION, this);
+                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-003-001"), MSG_TYPE.Information, this);
                             CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
-                            int _ret = new WipeConnectionController().DoWIPEConnection((int)TaskInformation.TaskCheck);
+                            int _ret = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
                             // Login is offered only when the check call returns 0. Otherwise the
                             // queue stays filled but stops until the next upload starts or the
                             // session-end prompt saves it.
@@ -1529,14 +1528,14 @@ namespace ImageViewerClient.PhotoViewer
                                 {
                                     StartChangeUploadIcon();
                                     UpdateTips();
-                                    _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.UploadStart, string.Empty);
+                                    _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.start, string.Empty);
                                     this._imgUploadBackgroundWorker.RunWorkerAsync();
                                 }
                             }
                             break;
                         default:
                             this.Visibility = System.Windows.Visibility.Visible;
-                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.INFORMATION, this);
+                            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.Information, this);
                             Application.Current.Shutdown();
                             break;
                     }
@@ -1721,7 +1720,7 @@ namespace ImageViewerClient.PhotoViewer
 
             try
             {
-                System.Diagnostics.Process.Start(linkUri);
+                System.Diagnostics.Process.Start(new ProcessStartInfo(linkUri) { UseShellExecute = true });
             }
             catch(Exception _e)
             {
@@ -2652,7 +2651,7 @@ namespace ImageViewerClient.PhotoViewer
         /// <returns>true:処理OK false:処理NG</returns>
         private bool ShowLoginWindow()
         {
-            LoginWindow loginWindow = new LoginWindow();
+            ViewerCommon.LoginWindow loginWindow = new ViewerCommon.LoginWindow();
             // Login is for the same user, so the user ID field is locked.
             loginWindow.IsEditUserId = false;
             this.DialogResult = loginWindow.ShowDialog();
@@ -2801,7 +2800,7 @@ namespace ImageViewerClient.PhotoViewer
         private void _showMessageBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             logger.Error("現在画像チェック中のためドラッグ＆ドロップできません。しばらくたってから実施してください。");
-            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-002-001"), MSG_TYPE.WARNING, this);
+            MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-002-001"), MSG_TYPE.Warning, this);
         }
 
         /// <summary>
