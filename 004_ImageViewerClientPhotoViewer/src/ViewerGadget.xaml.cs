@@ -360,6 +360,7 @@ namespace ImageViewerClient.PhotoViewer
         private void ViewerGadget_Loaded(object sender, RoutedEventArgs e)
         {
             logger.Info("スライドショー画面ロード 開始");
+            setStyleTheme();
 
             // The tray icon must exist before StartChangeUploadIcon below, because that method
             // sets CurrentVariable.NotifyIcon.Icon and displayTaskTray is what assigns it.
@@ -2700,10 +2701,29 @@ namespace ImageViewerClient.PhotoViewer
         }
 
         /// <summary>
+        /// 保存済みのテーマ（StyleTheme 0～2）を画面に適用する（StyleControl.Theme は 1～3）
+        /// </summary>
+        private void setStyleTheme()
+        {
+            if (File.Exists(CurrentVariable.GetInstance.UserSettingsFile))
+            {
+                XmlDocument userSettings = new XmlDocument();
+                userSettings.Load(CurrentVariable.GetInstance.UserSettingsFile);
+                XmlNode styleTheme = userSettings.GetElementsByTagName(USRFILE_KEYS.DESIGN_STYLE_THEME).Item(0);
+                int themeIndex;
+                if (null != styleTheme && int.TryParse(styleTheme.InnerText, out themeIndex))
+                {
+                    this.sty_Theme.Theme = themeIndex + 1;
+                }
+            }
+        }
+
+        /// <summary>
         /// 環境設定完全処理
         /// </summary>
         private void SetEnvironment()
         {
+            setStyleTheme();
             logger.Info("スライドショー時間変更　開始");
             try
             {

@@ -83,7 +83,7 @@ namespace ImageViewerClient.ViewerCommon
             {
                 
                 //プロキシチェック
-                if (inputCheck.isValidatProxy(host, port, out int_tmpPort) == false)
+                if (inputCheck.isValidatProxy(host, port, out int_tmpPort) == true)
                 {
                     Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-002"),MSG_TYPE.Information);
                     // On invalid input nothing is stored and the window stays open for correction.

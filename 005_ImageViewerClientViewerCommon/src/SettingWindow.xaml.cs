@@ -558,7 +558,7 @@ namespace ImageViewerClient.ViewerCommon
                 }
 
                 //　前回値から変更ありの場合
-                if (!inputCheck.isValidatProxy(hostValue, portValue, out portIntValue))
+                if (inputCheck.isValidatProxy(hostValue, portValue, out portIntValue))
                 {
                     // Invalid input shows a message and leaves ProxyInfo untouched.
                     Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-002"), MSG_TYPE.Information);
