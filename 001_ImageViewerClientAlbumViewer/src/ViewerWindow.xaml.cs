@@ -36,8 +36,9 @@ namespace ImageViewerClient.AlbumViewer
 
             this.Title = GadgetModel.Utility.SettingFilesValue.GetInstance.GadgetAppName;
 
-            // Both dragger borders share one handler. Only the one for the visible view is shown,
-            // and their Transparent background keeps them hit-testable.
+            // Both dragger borders share one handler. Only the one for the visible view is shown;
+            // their background is nearly, not fully, transparent, because this window passes
+            // clicks on fully transparent pixels through to what lies below.
             bod_AlbumListWindowDragger.MouseLeftButtonDown += new MouseButtonEventHandler(MainWindow_MouseLeftButtonDown);
             bod_AlbumPageWindowDragger.MouseLeftButtonDown += new MouseButtonEventHandler(MainWindow_MouseLeftButtonDown);
 
