@@ -2471,7 +2471,10 @@ namespace ImageViewerClient.PhotoViewer
                         // set must contain ','.
                         CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs = _photoAlbumID.Split(Utility.DELIMITER_CHARS);
                         Random rnd = new Random();
-                        Array.Sort(CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs, delegate(string x, string y) { return Convert.ToInt32(rnd.Next() < rnd.Next()); });
+                        // Each id gets a key from this call's random seed, so the comparison stays
+                        // consistent (Array.Sort requires it) and the order differs on every call.
+                        int seed = rnd.Next();
+                        Array.Sort(CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs, delegate(string x, string y) { return HashCode.Combine(seed, x).CompareTo(HashCode.Combine(seed, y)); });
                         // Reversal keeps the album that was just shown from coming first again
                         // when there are at least two. Example: previously "A", shuffled [A,B,C]
                         // becomes [C,B,A]. With a single album the order cannot change.

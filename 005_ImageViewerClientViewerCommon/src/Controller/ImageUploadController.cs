@@ -132,7 +132,8 @@ namespace ImageViewerClient.ViewerCommon.Controller
             logger.Debug("imagePath:" + upLoadFile);
 
             // The current session id is sent, and the id the call hands back replaces it, so the
-            // next upload reuses it.
+            // next upload reuses it. None comes back on a timeout or connection error; the current
+            // id is kept then.
             wipeResult = upHelperConnectionHelper.ImageUpload(
                         this._uploadHelperParam.AppServerUrl,
                         CurrentVariable.GetInstance.UserInfo.UserID, 
@@ -142,7 +143,8 @@ namespace ImageViewerClient.ViewerCommon.Controller
                         upLoadFile,
                         out i_SessionId);
 
-            CurrentVariable.GetInstance.CurrentSessionId = i_SessionId;
+            if(!string.IsNullOrEmpty(i_SessionId))
+                CurrentVariable.GetInstance.CurrentSessionId = i_SessionId;
 
             logger.Info("ImageUploadController.executeImageUpload　End");
 
