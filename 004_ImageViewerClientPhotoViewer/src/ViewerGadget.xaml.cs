@@ -2708,16 +2708,10 @@ namespace ImageViewerClient.PhotoViewer
         /// </summary>
         private void setStyleTheme()
         {
-            if (File.Exists(CurrentVariable.GetInstance.UserSettingsFile))
+            int themeIndex = SetDesign.SavedThemeIndex();
+            if (0 <= themeIndex)
             {
-                XmlDocument userSettings = new XmlDocument();
-                userSettings.Load(CurrentVariable.GetInstance.UserSettingsFile);
-                XmlNode styleTheme = userSettings.GetElementsByTagName(USRFILE_KEYS.DESIGN_STYLE_THEME).Item(0);
-                int themeIndex;
-                if (null != styleTheme && int.TryParse(styleTheme.InnerText, out themeIndex))
-                {
-                    this.sty_Theme.Theme = themeIndex + 1;
-                }
+                this.sty_Theme.Theme = themeIndex + 1;
             }
         }
 

@@ -26,18 +26,31 @@ namespace ImageViewerClient.ViewerCommon
             }
 
             // 保存済みのテーマを選択
+            int themeIndex = SavedThemeIndex();
+            if (0 <= themeIndex && themeIndex < lib_DesignList.Items.Count)
+            {
+                lib_DesignList.SelectedIndex = themeIndex;
+                lib_DesignListBinder.SelectedIndex = themeIndex;
+            }
+        }
+
+        /// <summary>
+        /// ユーザ設定ファイルに保存済みのテーマ（StyleTheme、0～2）。読めない場合は -1
+        /// </summary>
+        public static int SavedThemeIndex()
+        {
+            int themeIndex;
             if (File.Exists(CurrentVariable.GetInstance.UserSettingsFile))
             {
                 XmlDocument userSettings = new XmlDocument();
                 userSettings.Load(CurrentVariable.GetInstance.UserSettingsFile);
                 XmlNode styleTheme = userSettings.GetElementsByTagName(USRFILE_KEYS.DESIGN_STYLE_THEME).Item(0);
-                int themeIndex;
-                if (null != styleTheme && int.TryParse(styleTheme.InnerText, out themeIndex) && themeIndex < lib_DesignList.Items.Count)
+                if (null != styleTheme && int.TryParse(styleTheme.InnerText, out themeIndex))
                 {
-                    lib_DesignList.SelectedIndex = themeIndex;
-                    lib_DesignListBinder.SelectedIndex = themeIndex;
+                    return themeIndex;
                 }
             }
+            return -1;
         }
     }
 }

@@ -2,7 +2,6 @@ namespace ImageViewerClient.GadgetModel.Const
 {
     /// <summary>画像アップロード処理終了コード定義クラス</summary>
     public class IMAGE_UPLOAD_FINISH_CODES
-
     {
         /// <summary>正常終了（未処理リストを全て処理）</summary>
         public const int UPLOAD_FINISH_STS_NORMAL = 0;
