@@ -271,7 +271,8 @@ namespace ImageViewerClient.Stubs.WipeServer
             foreach (string part in Latin1.GetString(body).Split(boundary))
             {
                 int headEnd = part.IndexOf("\r\n\r\n");
-                var name = Regex.Match(headEnd < 0 ? "" : part.Substring(0, headEnd), "name=\"([^\"]*)\"");
+                // The part's Content-Disposition header line: its name parameter ends at ';' or at the line's end.
+                var name = Regex.Match(headEnd < 0 ? "" : part.Substring(0, headEnd), "^Content-Disposition: form-data; name=\"([^\"]*)\"(;|\r?$)", RegexOptions.Multiline);
                 if (!name.Success) continue;
                 string value = part.Substring(headEnd + 4);
                 fields[name.Groups[1].Value] = value.EndsWith("\r\n") ? value.Substring(0, value.Length - 2) : value;

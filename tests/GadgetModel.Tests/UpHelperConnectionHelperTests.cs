@@ -38,6 +38,8 @@ public class UpHelperConnectionHelperTests : WipeServerTestBase
         string albumId = CreateAlbum(sessionId, "upload");
         Assert.Equal(-2003, upHelper.ImageUpload(Server.Url + "upload", User, "wrong", sessionId, albumId, file, out _));
         Assert.Equal(-2006, upHelper.ImageUpload(Server.Url + "upload", User, Password, sessionId, albumId, file + ".missing", out _));
+        // A retry count of 0 still makes one attempt, so the error is not hidden as success.
+        Assert.Equal(-2003, new UpHelperConnectionHelper(null, 0, Version, 1, 0, 0, 30).ImageUpload(Server.Url + "upload", User, "wrong", sessionId, albumId, file, out _));
         List(sessionId, out _, out var capacity, out _);
         Assert.Equal(0, capacity.StorageUsed);
     }

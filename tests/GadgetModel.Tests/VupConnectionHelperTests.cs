@@ -23,10 +23,10 @@ public class VupConnectionHelperTests : IDisposable
 
     public void Dispose() => Directory.Delete(dir, true);
 
-    private int Get(string version, string downloadPath, out StringBuilder downloadVersion)
+    private int Get(string version, string downloadPath, out StringBuilder downloadVersion, int timeoutNum = 3)
     {
         downloadVersion = new StringBuilder();
-        return new VupConnectionHelper().GetNewestModule(null, -1, true, dir, 3, "ASU", "client", version, downloadPath, 32, ref downloadVersion);
+        return new VupConnectionHelper().GetNewestModule(null, -1, true, dir, timeoutNum, "ASU", "client", version, downloadPath, 32, ref downloadVersion);
     }
 
     [Fact]
@@ -42,6 +42,8 @@ public class VupConnectionHelperTests : IDisposable
     public void UpToDateModuleGivesNewestModuleNoExist()
     {
         Assert.Equal(-3000, Get("1.10", Path.Combine(dir, "ASUVup.exe"), out _));
+        // A try count of 0 still asks once.
+        Assert.Equal(-3000, Get("1.10", Path.Combine(dir, "ASUVup.exe"), out _, 0));
     }
 
     [Fact]

@@ -16,8 +16,8 @@ public abstract class WipeServerTestBase : IDisposable
 
     public virtual void Dispose() => Server.Stop();
 
-    protected int Open(string endpoint, out string sessionId) =>
-        Helper.StartWipeConnection(User, Password, Version, 1, 1, "ja_JP", "1.0", "client", 1, 0, 30, endpoint, false, null, 0, out sessionId);
+    protected int Open(string endpoint, out string sessionId, int retryCount = 1) =>
+        Helper.StartWipeConnection(User, Password, Version, 1, 1, "ja_JP", "1.0", "client", retryCount, 0, 30, endpoint, false, null, 0, out sessionId);
 
     protected string SignIn()
     {
@@ -46,6 +46,9 @@ public class WipeConnectionHelperTests : WipeServerTestBase
         Assert.Equal(0, Open(Server.Url + "wipe", out string second));
         Assert.False(string.IsNullOrEmpty(first));
         Assert.NotEqual(first, second);
+        // A retry count of 0 still makes one attempt.
+        Assert.Equal(0, Open(Server.Url + "wipe", out string third, 0));
+        Assert.False(string.IsNullOrEmpty(third));
     }
 
     [Fact]

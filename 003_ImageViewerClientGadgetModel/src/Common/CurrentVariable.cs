@@ -600,7 +600,8 @@ namespace ImageViewerClient.GadgetModel.Common
                             this.ProxyInfo.PreviousPort = this.ProxyInfo.NetPort;
                         }
                         this.ProxyInfo.NetID = xmlDoc.GetElementsByTagName("NetID").Item(0).InnerText;
-                        this.ProxyInfo.NetPW = xmlDoc.GetElementsByTagName("NetPW").Item(0).InnerText;
+                        this.ProxyInfo.NetPW = SecretCode.DecryptString(xmlDoc.GetElementsByTagName("NetPW").Item(0).InnerText,
+                                                         ImageViewerClient.GadgetModel.Const.USRFILE_KEYS.SECRET_CODE_PASSWORD);
                     }
                     else
                     {

@@ -100,7 +100,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
             appProxyPort = proxyPort;
             appWipeVerson = wipeVerson;
             appOperatorId = operatorId;
-            appRetryCount = retryCount;
+            appRetryCount = Math.Max(retryCount, 1);
             appRetryInterval = retryInterval;
             appTimeoutTime = timeoutTime;
             clientInfo = 2; // UpHelperのバージョンとiPad端末識別用に2を固定設定
@@ -344,11 +344,11 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
                 postFooter.CopyTo(postBinary, postHeader.Length + dataBinary.Length);
 
                 // post対象のRequestStreamの作成
-                Stream postReqTemp = webreq.GetRequestStream();
-
-                // 送信対象ファイルをwebサーバへsbmitする
-                postReqTemp.Write(postBinary, 0, postBinary.Length);
-                postReqTemp.Close();
+                using (Stream postReqTemp = webreq.GetRequestStream())
+                {
+                    // 送信対象ファイルをwebサーバへsbmitする
+                    postReqTemp.Write(postBinary, 0, postBinary.Length);
+                }
 
                 // 応答データの取得
                 var res = (HttpWebResponse)webreq.GetResponse();
@@ -459,7 +459,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
             try
             {
-                var fileSt = new FileStream(filename, FileMode.Open, FileAccess.Read);
+                using var fileSt = new FileStream(filename, FileMode.Open, FileAccess.Read);
 
                 result = new Byte[fileSt.Length];
                 fileSt.Read(result, 0, System.Convert.ToInt32(fileSt.Length));
@@ -623,7 +623,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
             string postData = null;
 
             // postDataを作成
-            postData = "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"" + "Content-Type: text/plain; charset=Shift_JIS\r\n\r\n" + value + "\r\n";
+            postData = "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"" + "\r\nContent-Type: text/plain; charset=UTF-8\r\n\r\n" + value + "\r\n";
 
             return postData;
         }

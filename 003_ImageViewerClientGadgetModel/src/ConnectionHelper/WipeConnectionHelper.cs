@@ -121,9 +121,8 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 		#region public method
 		/// <summary>
-		/// Saves every setting for later reconnects, then opens a session with retries. With
-		/// retryCount 0 the loop never runs, and the method returns NO_ERROR with a null session
-		/// id. Each failed non-fatal attempt sleeps retryInterval milliseconds. For example, 3 and
+		/// Saves every setting for later reconnects, then opens a session with retries. A
+		/// retryCount of 0 or less still makes one attempt. Each failed non-fatal attempt sleeps retryInterval milliseconds. For example, 3 and
 		/// 1000 give at most three tries and about two seconds of waiting.
 		/// </summary>
 		public int StartWipeConnection(
@@ -146,7 +145,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 		{
 			int result = (int)ResultCodeList.NO_ERROR;
 			
-			appRetryCount = retryCount;
+			appRetryCount = Math.Max(retryCount, 1);
 			appRetryInterval = retryInterval;
 			appOperatorId = operatorId;
 			appClientId = clientId;
@@ -326,6 +325,10 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 					throw new Exception();
 				}
 				
+				if (null != wc)
+				{
+					wc.Abort();
+				}
 				wc = new WipeImpl.WipeClient(binding, address);
 
 				ts.clientName	 =	clientName;
@@ -1311,6 +1314,10 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 					throw new Exception();
 				}
 
+				if (null != wc)
+				{
+					wc.Abort();
+				}
 				wc = new WipeImpl.WipeClient(binding, address);
 
 			}

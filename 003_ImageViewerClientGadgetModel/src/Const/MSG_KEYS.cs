@@ -357,7 +357,7 @@ namespace ImageViewerClient.GadgetModel.Const
         /// <summary>実行状態（ファイルLock解除状態）</summary>
         public const int ACTIVE_FILE_UN_LOCK = 1;
         /// <summary>実行状態（ファイルLock状態）</summary>
-        public const int ACTIVE_FILE_LOCK = 1;
+        public const int ACTIVE_FILE_LOCK = 2;
     }
 
     /// <summary>アプリケーション動作モード値定義クラス</summary>
@@ -412,7 +412,7 @@ namespace ImageViewerClient.GadgetModel.Const
         /// <summary>実行中</summary>
         public const int BE_IN_EXECUTION = 1;
         /// <summary>実行不可</summary>
-        public const int INEXECUTABLE = 1;
+        public const int INEXECUTABLE = 2;
     }
 
     /// <summary>ユーザアカウント情報保存値定義クラス</summary>

@@ -424,7 +424,7 @@ namespace ImageViewerClient.GadgetModel.DebugMode
             tmpContainer.StorageCapacity = 1610612736;
 
             //35.54Mbyte
-            tmpContainer.StorageCapacity = 37264972;
+            tmpContainer.StorageUsed = 37264972;
             return (tmpContainer);
         }
 

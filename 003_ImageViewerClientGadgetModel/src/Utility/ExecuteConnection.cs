@@ -35,7 +35,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             string userStorageRootId = Common.WipeConnectionParameter.GetInstance.UserStorageRootId;
             // Never read; only createdAlbumId is stored.
             string newAlbumId = string.Empty;
-            string createdAlbumId = string.Empty;
+            string createdAlbumId = Common.WipeConnectionParameter.GetInstance.CreatedAlbumId;
             // -100 is returned unchanged when the request number is unknown.
             int reValue = -100;
             string proxyHost = string.Empty;
@@ -162,8 +162,8 @@ namespace ImageViewerClient.GadgetModel.Utility
             Common.WipeConnectionParameter.GetInstance.WipeUserCapacityContainer = capacityTotal;
             Common.WipeConnectionParameter.GetInstance.WipeAlbumImageListContainer = immage;
             Common.WipeConnectionParameter.GetInstance.UserStorageRootId = userStorageRootId;
-            // For every request except 6 this stores an empty string, clearing the last created
-            // album id.
+            // Requests other than 6 store the id read at the start, so the last created album id
+            // is kept.
             Common.WipeConnectionParameter.GetInstance.CreatedAlbumId = createdAlbumId;
 
             return reValue;

@@ -152,6 +152,7 @@ namespace ImageViewerClient.GadgetModel.Utility
         {
             System.Diagnostics.Debug.WriteLine("MessageBoxResult ShowMsg(string, MSG_TYPE, Window) called");
             MessageBoxResult enmResult = MessageBoxResult.None;
+            isDialogShowing = true;
 
             // A missing ApplicationName setting leaves the caption null.
             string AppName = ConfigurationManager.AppSettings["ApplicationName"];

@@ -23,7 +23,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             logger.Info("SecretCode.EncryptString　Start");
     
             //Rijndaelオブジェクトを作成
-            System.Security.Cryptography.RijndaelManaged rijndael =
+            using System.Security.Cryptography.RijndaelManaged rijndael =
                     new System.Security.Cryptography.RijndaelManaged();
             //パスワードから共有キーと初期化ベクタを作成
             byte[] key, iv;
@@ -62,7 +62,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             logger.Info("SecretCode.DecryptString　Start");
             
             //Rijndaelオブジェクトを作成
-            System.Security.Cryptography.RijndaelManaged rijndael =
+            using System.Security.Cryptography.RijndaelManaged rijndael =
                 new System.Security.Cryptography.RijndaelManaged();
             //パスワードから共有キーと初期化ベクタを作成
             byte[] key, iv;
@@ -75,7 +75,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             byte[] strBytes = System.Convert.FromBase64String(sourceString);
     
             //対称暗号化オブジェクトの作成
-            System.Security.Cryptography.ICryptoTransform decryptor =
+            using System.Security.Cryptography.ICryptoTransform decryptor =
                 rijndael.CreateDecryptor();
             //バイト型配列を復号化する
             //復号化に失敗すると例外CryptographicExceptionが発生する
@@ -108,7 +108,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             //saltを決める
             byte[] salt = System.Text.Encoding.UTF8.GetBytes("SALT_PLACEHOLDER");
             //Rfc2898DeriveBytesオブジェクトを作成する
-            System.Security.Cryptography.Rfc2898DeriveBytes deriveBytes =
+            using System.Security.Cryptography.Rfc2898DeriveBytes deriveBytes =
                 new System.Security.Cryptography.Rfc2898DeriveBytes(password, salt);
             //反復処理回数を指定する デフォルトで1000回
             deriveBytes.IterationCount = 1000;

@@ -113,7 +113,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                     UpDateXmlNode(wXmlDoc,USRFILE_KEYS.NET_HOST,CurrentVariable.GetInstance.ProxyInfo.NetHost);
                     UpDateXmlNode(wXmlDoc, USRFILE_KEYS.NET_PORT, CurrentVariable.GetInstance.ProxyInfo.NetPort.ToString());
                     UpDateXmlNode(wXmlDoc, USRFILE_KEYS.NET_ID, CurrentVariable.GetInstance.ProxyInfo.NetID);
-                    UpDateXmlNode(wXmlDoc, USRFILE_KEYS.NET_PW, CurrentVariable.GetInstance.ProxyInfo.NetPW);
+                    UpDateXmlNode(wXmlDoc, USRFILE_KEYS.NET_PW, SecretCode.EncryptString(CurrentVariable.GetInstance.ProxyInfo.NetPW, USRFILE_KEYS.SECRET_CODE_PASSWORD));
                     UpDateXmlNode(wXmlDoc, USRFILE_KEYS.NET_USE_FLG, CurrentVariable.GetInstance.ProxyInfo.UseFlg.ToString());
 
                     wXmlDoc.Save(CurrentVariable.GetInstance.UserSettingsFile);

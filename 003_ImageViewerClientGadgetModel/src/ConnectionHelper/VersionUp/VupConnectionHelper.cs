@@ -65,7 +65,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper.VersionUp
             VUPAPIERR_SVRERRESULTERR = (5000),
             /// <summary>
             /// MIN and MAX are matched only as these exact values. A code such as 5500 matches no
-            /// case and falls to the default branch.
+            /// case and falls to the default branch, which maps it to the same connection error.
             /// </summary>
             VUPAPIERR_SVRERRORMIN = (5001),
             VUPAPIERR_SVRERRORMAX = (5999),
@@ -121,9 +121,9 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper.VersionUp
 
             int result = 0;
             int responseInfo = 0;
-            // timeoutNum is a count of attempts, not a time. If it is zero or negative, the native
-            // call never runs and 0 (NO_ERROR) is returned.
-            int tryNum = timeoutNum;
+            // timeoutNum is a count of attempts, not a time. Zero or negative still makes one
+            // attempt.
+            int tryNum = Math.Max(timeoutNum, 1);
             int i = 0;
             // The capacity passed here and the size passed to the native call are the same number.
             // The builder is reused by every attempt, so it holds whatever the last call wrote.
@@ -276,10 +276,9 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper.VersionUp
                 case (int)VupErrorCodeList.VUPAPIERR_USERCANCEL:
                     returnCode = (int)resultCodeList.VUP_SERVER_CONNECTION_ERROR;
                     break;
-                // Any native code not listed above maps to NO_ERROR, and GetNewestModule treats it
-                // as success.
+                // Any native code not listed above is a failure and maps to the connection error.
                 default:
-                    returnCode = (int)resultCodeList.NO_ERROR;
+                    returnCode = (int)resultCodeList.VUP_SERVER_CONNECTION_ERROR;
                     break;
             }
             return returnCode;
