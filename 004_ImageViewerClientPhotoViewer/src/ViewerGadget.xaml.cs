@@ -557,7 +557,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面クローズ 終了");
@@ -629,7 +629,7 @@ namespace ImageViewerClient.PhotoViewer
                 if (null != e.Error)
                 {
                     Debug.WriteLine("Error : " + e.Error.Message + e.Error.Source + e.Error.StackTrace);
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
                 }
                 else if (e.Cancelled)
                 {
@@ -768,7 +768,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("アルバムコンボリスト選択後処理 終了");
@@ -850,7 +850,7 @@ namespace ImageViewerClient.PhotoViewer
             logger.Info("画像ダウンロード完了処理 開始");
             if (null != e.Error)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
             }
             else if (e.Cancelled)
             {
@@ -947,7 +947,7 @@ namespace ImageViewerClient.PhotoViewer
                     }
                 }
             } catch (Exception _e) {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message , _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message , _e.Source, _e.StackTrace);
             } finally {
                 // Marking the drop handled in finally keeps it from reaching other handlers even
                 // when validation failed to start.
@@ -1158,7 +1158,7 @@ namespace ImageViewerClient.PhotoViewer
         {
             if (null != e.Error)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
             }
             else if (e.Cancelled)
             {
@@ -1486,7 +1486,7 @@ namespace ImageViewerClient.PhotoViewer
 
             if (null != e.Error)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
             }
             else if (e.Cancelled)
             {
@@ -1576,7 +1576,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面最小化ボタンクリック 終了");
@@ -1617,7 +1617,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面 本棚画面表示ボタンクリック 終了");
@@ -1640,7 +1640,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面ダブルクリック 終了");
@@ -1678,7 +1678,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面 環境設定ボタンクリック 終了");
@@ -1725,7 +1725,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面 リンクエリアクリック 終了");
@@ -1764,7 +1764,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -1797,7 +1797,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             logger.Info("通知アイコン マウスアップ 終了");
         }
@@ -1820,7 +1820,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -1851,7 +1851,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -2070,7 +2070,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
                 isSlideshowUpadating = false;
             }
         }
@@ -2195,7 +2195,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("アップロード促進画像表示タイマー 終了");
@@ -2238,7 +2238,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (InvalidOperationException _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("ユーザーセッション切替 終了");
@@ -2278,7 +2278,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -2307,7 +2307,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 catch (Exception _e)
                 {
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
                 }
                 logger.Info("ユーザ情報設定ファイル保存　終了");
 
@@ -2351,7 +2351,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 catch (Exception _e)
                 {
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
                 }
             }
 
@@ -2380,7 +2380,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 catch (InvalidOperationException ioe)
                 {
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", ioe.Message, ioe.Source, ioe.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", ioe.Message, ioe.Source, ioe.StackTrace);
                 }
 
                 logger.Info("ネットワークが切断されました。");
@@ -2743,7 +2743,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー時間変更　終了");
