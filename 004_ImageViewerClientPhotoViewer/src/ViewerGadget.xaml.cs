@@ -1205,7 +1205,7 @@ namespace ImageViewerClient.PhotoViewer
                                         {
                                             UnUpLoadFile _newFile = _file;
                                             _newFile.AlbumId = _wnd.CreatedNewAlbumID;
-                                            CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
+                                            lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
                                         }
                                         StartChangeUploadIcon();
                                         UpdateTips();
@@ -1226,7 +1226,7 @@ namespace ImageViewerClient.PhotoViewer
                                         // must therefore follow the selection, which
                                         // DropDownClosed keeps up to date.
                                         _newFile.AlbumId = CurrentVariable.GetInstance.PreAlbumID;
-                                        CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
+                                        lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
                                     }
                                     StartChangeUploadIcon();
                                     UpdateTips();
@@ -1414,16 +1414,16 @@ namespace ImageViewerClient.PhotoViewer
                         switch (_ret)
                         {
                             case 0:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Info(MessageBox.GetInstance.getMessage("ASU-LOG-002-007", _file));
                                 break;
                             case (int)UP_HELPER_RESULT_CODES.INVALID_IMAGE:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-011", _file));
                                 break;
                             case (int)UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-012", _file));
                                 break;
@@ -1442,7 +1442,7 @@ namespace ImageViewerClient.PhotoViewer
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-003", _ret));
                                 return;
                             case (int)UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
                                 break;
@@ -1458,7 +1458,7 @@ namespace ImageViewerClient.PhotoViewer
                     {
                         // A file that vanished since it was queued is dropped with a balloon, and
                         // the loop moves on.
-                        CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                        lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                         logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
                         new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
                     }
