@@ -1886,7 +1886,7 @@ namespace ImageViewerClient.PhotoViewer
                     this.fadeInAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(this.animationTime));
 
                     logger.Debug("photoFilePathList.Count = " + this.photoFilePathList.Count + ", this.photoIndex = " + this.photoIndex);
-                    if (0 < this.photoFilePathList.Count)
+                    if (this.photoIndex < this.photoFilePathList.Count)
                     {
                         // Two frames take turns: the one with the higher ZIndex is on screen, and
                         // the next image loads into the other one while the current slide is
@@ -2054,6 +2054,13 @@ namespace ImageViewerClient.PhotoViewer
                                     logger.Debug("スライドショー画像読み込み中のため表画像スキップ");
                                 }
                         }
+                    }
+                    else
+                    {
+                        // Past the last image while the all-albums reload is pending: nothing is
+                        // loaded, and both frames count as failed, so SlideShowAnimation keeps the
+                        // current image until the reload resets photoIndex to 0.
+                        isSlideshowError = isAltSlideshowError = true;
                     }
 
                     if (!this.isSlideShowStop)
