@@ -476,8 +476,10 @@ namespace ImageViewerClient.PhotoViewer
                         BitmapImage bitmapImage = new BitmapImage();
                         this.ima_SlideShowPhoto.BeginInit();
                         bitmapImage.BeginInit();
+                        bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                         bitmapImage.StreamSource = _e.Result;
                         bitmapImage.EndInit();
+                        _e.Result.Close();
                         this.ima_SlideShowPhoto.Source = bitmapImage;
                         this.ima_SlideShowPhoto.Visibility = System.Windows.Visibility.Visible;
                         this.ima_SlideShowPhoto.EndInit();
@@ -1925,8 +1927,10 @@ namespace ImageViewerClient.PhotoViewer
                                             else
                                             {
                                                 bitmapImage.BeginInit();
+                                                bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                                 bitmapImage.StreamSource = _e.Result;
                                                 bitmapImage.EndInit();
+                                                _e.Result.Close();
                                                 logger.Debug("裏画像セット");
                                                 this.ima_AlternateSlideShowPhoto.Source = bitmapImage;
                                                 // The loaded image stays hidden in the back frame
@@ -2009,8 +2013,10 @@ namespace ImageViewerClient.PhotoViewer
                                             else
                                             {
                                                 bitmapImage.BeginInit();
+                                                bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                                 bitmapImage.StreamSource = _e.Result;
                                                 bitmapImage.EndInit();
+                                                _e.Result.Close();
                                                 logger.Debug("表画像セット");
                                                 this.ima_SlideShowPhoto.Source = bitmapImage;
                                                 this.bod_SlideShowFrame.Opacity = 0;
