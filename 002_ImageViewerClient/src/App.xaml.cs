@@ -412,6 +412,8 @@ namespace ImageViewerClient
             catch(XmlException ex)
             {
                 logger.Error("AutoVersionファイル【AutoVersion.xml】:" + ex.Message);
+                e.Result = resultCode;
+                return;
             }
 
             string srvAsuVup = loadXmlDoc.GetElementsByTagName("ASU_Vup").Item(0).InnerText;
@@ -755,7 +757,8 @@ namespace ImageViewerClient
 
             System.Windows.MessageBox.Show("予期せぬErrorが発生しました。アプリケーションを終了します。"
                                             , string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
-            this.Shutdown();
+            // バックグラウンドスレッドから呼ばれる場合があるため、UIスレッドで終了する
+            this.Dispatcher.Invoke(() => this.Shutdown());
         }
 
         #endregion 状態変更
@@ -785,7 +788,18 @@ namespace ImageViewerClient
                 return true;
             }
 
-            if (!mutexObject.WaitOne(0, false))
+            bool owned;
+            try
+            {
+                owned = mutexObject.WaitOne(0, false);
+            }
+            catch (AbandonedMutexException)
+            {
+                // 前回のアプリケーションが解放せずに終了した場合も、ミューテックスは取得済み
+                owned = true;
+            }
+
+            if (!owned)
             {
                 used = true;
                 mutexObject.Close();
@@ -1239,10 +1253,6 @@ namespace ImageViewerClient
                     logger.Error(Messages.GetInstance.getMessage("ASU-LOG-001-003", udFileName, "StyleTheme"));
                     val = false;
                 }
-                else
-                {
-                    ((XmlDataProvider)Resources["UserSettings"]).Source = new Uri(UserSettingsFile);
-                }
 
                 if (UserSettingsFileDoc.GetElementsByTagName("UseFlg").Count == 0)
                 {
@@ -1301,6 +1311,14 @@ namespace ImageViewerClient
                     val = false;
                 }
             }
+
+            //構成に誤りがある場合は元ファイルから再作成
+            if (!val)
+            {
+                logger.Info(Messages.GetInstance.getMessage("ASU-LOG-001-002", udFileName, "構成に誤りがあるため、" + MotoUserSettingsFile + "から再作成しました"));
+                File.Copy(MotoUserSettingsFile, UserSettingsFile, true);
+            }
+            ((XmlDataProvider)Resources["UserSettings"]).Source = new Uri(UserSettingsFile);
         }
 
       
@@ -1353,6 +1371,8 @@ namespace ImageViewerClient
                     logger.Error(message);
                     uploadController.ShowBalloon(ImageUploadController.ShowBalloonType.error, message);
                     File.Delete(CurrentVariable.GetInstance.ImageUploadInfo.UnUploadFile);
+                    CurrentVariable.GetInstance.LstUnUploadFileInfo.Clear();
+                    CurrentVariable.GetInstance.ChangeUser = false;
                     return;
                 }
             }
