@@ -70,7 +70,6 @@ namespace ImageViewerClient.ViewerCommon
         void but_OK_Click(object sender, RoutedEventArgs e)
         {
             logger.Info("SetNetworkWindow.but_OK_Click　Start");
-            booSetNetWorkResult = true;
 
             // Stays 0 when the proxy is unused, so port 0 is stored and saved in that case.
             int int_tmpPort = 0;
@@ -113,6 +112,7 @@ namespace ImageViewerClient.ViewerCommon
 
             //userSettingに保存
             updateUsersettings.NetWork(blnChecked, host, int_tmpPort, null, null);
+            booSetNetWorkResult = true;
             //close
             this.Close();
             // The host text is saved as typed even when the proxy is unchecked; only the port is

@@ -370,6 +370,7 @@ namespace ImageViewerClient.ViewerCommon
                     default:
                         // Any other code is logged with its value and no message is shown.
                         CurrentVariable.GetInstance.UserInfo.UserID = CurrentVariable.GetInstance.UserInfo.PreUserID;
+                        CurrentVariable.GetInstance.UserInfo.Password = CurrentVariable.GetInstance.UserInfo.PrePassword;
                         // ログ出力　ユーザー情報設定時のWIPE接続失敗
                         logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-004", wipeResult.ToString()));
                         break;
