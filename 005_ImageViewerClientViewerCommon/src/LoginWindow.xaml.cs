@@ -56,7 +56,7 @@ namespace ImageViewerClient.ViewerCommon
             logger.Info("LoginWindow.xaml.cs-コンストラクタ　Stsrt");
             InitializeComponent();
             // SessionSwitch is a static system event. The handler closes this window when the
-            // session changes. It is detached after a successful sign-in.
+            // session changes. It is detached when the window closes.
             Microsoft.Win32.SystemEvents.SessionSwitch += new SessionSwitchEventHandler(SystemEvents_SessionSwitch);
             inputCheck = new InputCheck();
             
@@ -88,6 +88,7 @@ namespace ImageViewerClient.ViewerCommon
 
             /******************************************************************************/
             Closed += (sender, e) => this.DialogResult = resultUserAuthentication;
+            Closed += (sender, e) => Microsoft.Win32.SystemEvents.SessionSwitch -= new SessionSwitchEventHandler(SystemEvents_SessionSwitch);
             but_SignIn.Click += new RoutedEventHandler(but_SignIn_Click);
             this.Loaded += new RoutedEventHandler(LoginWindow_Loaded);
             logger.Info("LoginWindow.xaml.cs-コンストラクタ　End");
