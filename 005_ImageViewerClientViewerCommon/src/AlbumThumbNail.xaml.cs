@@ -61,7 +61,7 @@ namespace ImageViewerClient.ViewerCommon
 			Utility app = new Utility();
 			// The trimmed name is written back to the property, so later readers of AlbumName get
 			// the trimmed form too.
-			AlbumName = app.TrimDoubleByteSpace(AlbumName);
+			SetCurrentValue(AlbumNameProperty, app.TrimDoubleByteSpace(AlbumName));
 			lab_AlbumTitle.Content = AlbumName;
 			logger.Info("AlbumThumbNail.AlbumThumbNail_Loaded　End");
 		}

@@ -118,10 +118,13 @@ namespace ImageViewerClient.ViewerCommon
                         BitmapImage _newBtImg = new BitmapImage();
                         _newBtImg.BeginInit();
                         _newBtImg.StreamSource = _e.Result;
+                        _newBtImg.CacheOption = BitmapCacheOption.OnLoad;
                         _newBtImg.EndInit();
+                        _e.Result.Close();
                         this.ima_TopPhoto.Source = _newBtImg;
                         this.ima_TopPhoto.Visibility = Visibility.Visible;
                     }
+                    ((WebClient)_sender).Dispose();
                 };
                 logger.Debug("Right Top Image will Load: " + TopPhotoSource);
                 webClient1.OpenReadAsync(new Uri(TopPhotoSource));
@@ -146,10 +149,13 @@ namespace ImageViewerClient.ViewerCommon
                         BitmapImage _newBmImg = new BitmapImage();
                         _newBmImg.BeginInit();
                         _newBmImg.StreamSource = _e.Result;
+                        _newBmImg.CacheOption = BitmapCacheOption.OnLoad;
                         _newBmImg.EndInit();
+                        _e.Result.Close();
                         this.ima_BottomPhoto.Source = _newBmImg;
                         this.ima_BottomPhoto.Visibility = Visibility.Visible;
                     }
+                    ((WebClient)_sender).Dispose();
                 };
                 logger.Debug("Right Bottom Image will Load: " + BottomPhotoSource);
                 webClient2.OpenReadAsync(new Uri(BottomPhotoSource));
