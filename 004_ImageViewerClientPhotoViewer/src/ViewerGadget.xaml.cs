@@ -476,8 +476,10 @@ namespace ImageViewerClient.PhotoViewer
                         BitmapImage bitmapImage = new BitmapImage();
                         this.ima_SlideShowPhoto.BeginInit();
                         bitmapImage.BeginInit();
+                        bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                         bitmapImage.StreamSource = _e.Result;
                         bitmapImage.EndInit();
+                        _e.Result.Close();
                         this.ima_SlideShowPhoto.Source = bitmapImage;
                         this.ima_SlideShowPhoto.Visibility = System.Windows.Visibility.Visible;
                         this.ima_SlideShowPhoto.EndInit();
@@ -557,7 +559,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面クローズ 終了");
@@ -629,7 +631,7 @@ namespace ImageViewerClient.PhotoViewer
                 if (null != e.Error)
                 {
                     Debug.WriteLine("Error : " + e.Error.Message + e.Error.Source + e.Error.StackTrace);
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
                 }
                 else if (e.Cancelled)
                 {
@@ -768,7 +770,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("アルバムコンボリスト選択後処理 終了");
@@ -850,7 +852,7 @@ namespace ImageViewerClient.PhotoViewer
             logger.Info("画像ダウンロード完了処理 開始");
             if (null != e.Error)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
             }
             else if (e.Cancelled)
             {
@@ -947,7 +949,7 @@ namespace ImageViewerClient.PhotoViewer
                     }
                 }
             } catch (Exception _e) {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message , _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message , _e.Source, _e.StackTrace);
             } finally {
                 // Marking the drop handled in finally keeps it from reaching other handlers even
                 // when validation failed to start.
@@ -1158,7 +1160,7 @@ namespace ImageViewerClient.PhotoViewer
         {
             if (null != e.Error)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
             }
             else if (e.Cancelled)
             {
@@ -1205,7 +1207,7 @@ namespace ImageViewerClient.PhotoViewer
                                         {
                                             UnUpLoadFile _newFile = _file;
                                             _newFile.AlbumId = _wnd.CreatedNewAlbumID;
-                                            CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
+                                            lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
                                         }
                                         StartChangeUploadIcon();
                                         UpdateTips();
@@ -1226,7 +1228,7 @@ namespace ImageViewerClient.PhotoViewer
                                         // must therefore follow the selection, which
                                         // DropDownClosed keeps up to date.
                                         _newFile.AlbumId = CurrentVariable.GetInstance.PreAlbumID;
-                                        CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
+                                        lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.Add(_newFile);
                                     }
                                     StartChangeUploadIcon();
                                     UpdateTips();
@@ -1414,16 +1416,16 @@ namespace ImageViewerClient.PhotoViewer
                         switch (_ret)
                         {
                             case 0:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Info(MessageBox.GetInstance.getMessage("ASU-LOG-002-007", _file));
                                 break;
                             case (int)UP_HELPER_RESULT_CODES.INVALID_IMAGE:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-011", _file));
                                 break;
                             case (int)UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-012", _file));
                                 break;
@@ -1442,7 +1444,7 @@ namespace ImageViewerClient.PhotoViewer
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-003", _ret));
                                 return;
                             case (int)UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
-                                CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                                lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
                                 break;
@@ -1458,7 +1460,7 @@ namespace ImageViewerClient.PhotoViewer
                     {
                         // A file that vanished since it was queued is dropped with a balloon, and
                         // the loop moves on.
-                        CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
+                        lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                         logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
                         new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
                     }
@@ -1486,7 +1488,7 @@ namespace ImageViewerClient.PhotoViewer
 
             if (null != e.Error)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", e.Error.Message, e.Error.Source, e.Error.StackTrace);
             }
             else if (e.Cancelled)
             {
@@ -1576,7 +1578,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面最小化ボタンクリック 終了");
@@ -1617,7 +1619,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面 本棚画面表示ボタンクリック 終了");
@@ -1640,7 +1642,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面ダブルクリック 終了");
@@ -1678,7 +1680,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面 環境設定ボタンクリック 終了");
@@ -1725,7 +1727,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー画面 リンクエリアクリック 終了");
@@ -1764,7 +1766,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -1797,7 +1799,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             logger.Info("通知アイコン マウスアップ 終了");
         }
@@ -1820,7 +1822,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -1851,7 +1853,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -1886,7 +1888,7 @@ namespace ImageViewerClient.PhotoViewer
                     this.fadeInAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(this.animationTime));
 
                     logger.Debug("photoFilePathList.Count = " + this.photoFilePathList.Count + ", this.photoIndex = " + this.photoIndex);
-                    if (0 < this.photoFilePathList.Count)
+                    if (this.photoIndex < this.photoFilePathList.Count)
                     {
                         // Two frames take turns: the one with the higher ZIndex is on screen, and
                         // the next image loads into the other one while the current slide is
@@ -1925,8 +1927,10 @@ namespace ImageViewerClient.PhotoViewer
                                             else
                                             {
                                                 bitmapImage.BeginInit();
+                                                bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                                 bitmapImage.StreamSource = _e.Result;
                                                 bitmapImage.EndInit();
+                                                _e.Result.Close();
                                                 logger.Debug("裏画像セット");
                                                 this.ima_AlternateSlideShowPhoto.Source = bitmapImage;
                                                 // The loaded image stays hidden in the back frame
@@ -2009,8 +2013,10 @@ namespace ImageViewerClient.PhotoViewer
                                             else
                                             {
                                                 bitmapImage.BeginInit();
+                                                bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                                 bitmapImage.StreamSource = _e.Result;
                                                 bitmapImage.EndInit();
+                                                _e.Result.Close();
                                                 logger.Debug("表画像セット");
                                                 this.ima_SlideShowPhoto.Source = bitmapImage;
                                                 this.bod_SlideShowFrame.Opacity = 0;
@@ -2055,6 +2061,13 @@ namespace ImageViewerClient.PhotoViewer
                                 }
                         }
                     }
+                    else
+                    {
+                        // Past the last image while the all-albums reload is pending: nothing is
+                        // loaded, and both frames count as failed, so SlideShowAnimation keeps the
+                        // current image until the reload resets photoIndex to 0.
+                        isSlideshowError = isAltSlideshowError = true;
+                    }
 
                     if (!this.isSlideShowStop)
                     {
@@ -2070,7 +2083,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
                 isSlideshowUpadating = false;
             }
         }
@@ -2195,7 +2208,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch(Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("アップロード促進画像表示タイマー 終了");
@@ -2238,7 +2251,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (InvalidOperationException _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("ユーザーセッション切替 終了");
@@ -2278,7 +2291,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
             finally
             {
@@ -2307,7 +2320,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 catch (Exception _e)
                 {
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
                 }
                 logger.Info("ユーザ情報設定ファイル保存　終了");
 
@@ -2351,7 +2364,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 catch (Exception _e)
                 {
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
                 }
             }
 
@@ -2380,7 +2393,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 catch (InvalidOperationException ioe)
                 {
-                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", ioe.Message, ioe.Source, ioe.StackTrace);
+                    logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", ioe.Message, ioe.Source, ioe.StackTrace);
                 }
 
                 logger.Info("ネットワークが切断されました。");
@@ -2743,7 +2756,7 @@ namespace ImageViewerClient.PhotoViewer
             }
             catch (Exception _e)
             {
-                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{3}", _e.Message, _e.Source, _e.StackTrace);
+                logger.ErrorFormat("Message:{0} Source:{1} StackTrace:{2}", _e.Message, _e.Source, _e.StackTrace);
             }
 
             logger.Info("スライドショー時間変更　終了");
