@@ -176,6 +176,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
                 }
             }
 
+            lock (CurrentVariable.GetInstance.LstUnUploadFileInfo)
             for (int i = 0; i < CurrentVariable.GetInstance.LstUnUploadFileInfo.Count; i++)
             {
                 mergeFileSize += CurrentVariable.GetInstance.LstUnUploadFileInfo[i].FileSize;
@@ -227,6 +228,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
                 }
             }
 
+            lock (CurrentVariable.GetInstance.LstUnUploadFileInfo)
             for (int i = 0; i < CurrentVariable.GetInstance.LstUnUploadFileInfo.Count; i++)
             {
                 mergeFileSize += CurrentVariable.GetInstance.LstUnUploadFileInfo[i].FileSize;
