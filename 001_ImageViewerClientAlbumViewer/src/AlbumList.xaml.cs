@@ -170,6 +170,8 @@ namespace ImageViewerClient.AlbumViewer
                     //　本棚を初期化する（１冊も表示しない）
                     pageMaxCount = 1;
                 }
+                //  アルバム数が減って現在ページが全体ページ数を超えた場合は最終ページにする
+                if (pageMaxCount <= currentPageIndex) currentPageIndex = pageMaxCount - 1;
 
                 onAlbumListThumbNailLoad();
 
@@ -338,10 +340,10 @@ namespace ImageViewerClient.AlbumViewer
                     pageElement.AlbumName = albumName;
                     pageElement.constByShelf = true;
                     pageElement.Name = "alp_AlbumPageComponent";
-                    wrapper.Children.Add(pageElement);
+                    wrapper.Children.Insert(i, pageElement);
 
                     //  詳細ページを表示する   
-                    element.Visibility = Visibility.Visible;    
+                    pageElement.Visibility = Visibility.Visible;    
                 }
                 else
                 {

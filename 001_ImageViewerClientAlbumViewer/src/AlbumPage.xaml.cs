@@ -82,12 +82,15 @@ namespace ImageViewerClient.AlbumViewer
                 but_OrderPhotobook.Width = Convert.ToDouble(ini.IniReadValue("OrderLink_1", "ButtonWidth"));
                 but_OrderPhotobook.Content = ini.IniReadValue("OrderLink_1", "ButtonLetters");
                 orderPhotoBookUri = ini.IniReadValue("OrderLink_1", "Url");
+                but_OrderPhotobook.Click -= new RoutedEventHandler(GotoOrderPhotoBook);
                 but_OrderPhotobook.Click += new RoutedEventHandler(GotoOrderPhotoBook);
                 but_OrderImagePrint.Width = Convert.ToDouble(ini.IniReadValue("OrderLink_2", "ButtonWidth"));
                 but_OrderImagePrint.Content = ini.IniReadValue("OrderLink_2", "ButtonLetters");
                 orderImagePrintUri = ini.IniReadValue("OrderLink_2", "Url");
+                but_OrderImagePrint.Click -= new RoutedEventHandler(GotoOrderImagePrint);
                 but_OrderImagePrint.Click += new RoutedEventHandler(GotoOrderImagePrint);
             }
+            but_ImageManage.Click -= new RoutedEventHandler(but_ImageManage_Click);
             but_ImageManage.Click += new RoutedEventHandler(but_ImageManage_Click);
         }
 
@@ -184,7 +187,11 @@ namespace ImageViewerClient.AlbumViewer
                     // spreads.
                     albumSpreadMaxCount = photoFilePathList.Count / 4;
                     if (photoFilePathList.Count % 4 > 0) albumSpreadMaxCount++;
+                    // On a reload the old spreads and the old helper's canvas handlers are released, and
+                    // the album starts again at its first spread.
+                    if (pageTurnHelper != null) pageTurnHelper.Release();
                     pageTurnHelper = new PageTurn();
+                    albumSpreadIndex = 0;
                     pal_Sample.Visibility = Visibility.Collapsed;
                     par_Sample.Visibility = Visibility.Collapsed;
                     int initialSpreadCount;

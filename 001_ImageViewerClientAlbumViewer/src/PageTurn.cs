@@ -56,6 +56,18 @@ namespace ImageViewerClient.AlbumViewer
             InitializeZOrder();
         }
 
+        /// <summary>
+        /// 見開きをすべてキャンバスから外し、キャンバスのマウス処理も外す（ページを読み直す時）
+        /// </summary>
+        public void Release()
+        {
+            while (spreads.Count > 0) RemoveFirstSpread();
+            canvas.MouseLeftButtonDown -= new MouseButtonEventHandler(OnMouseDown);
+            canvas.MouseMove -= new MouseEventHandler(OnMouseMove);
+            canvas.MouseLeftButtonUp -= new MouseButtonEventHandler(OnMouseUp);
+            canvas.LostMouseCapture -= new MouseEventHandler(OnMouseUp);
+        }
+
         public void AddSpread(PhotoAlbumLeftPage left, PhotoAlbumRightPage right)
         {
             spreads.Add(new FrameworkElement[] { left, right });

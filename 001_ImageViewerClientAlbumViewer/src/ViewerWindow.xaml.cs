@@ -66,6 +66,7 @@ namespace ImageViewerClient.AlbumViewer
         {
             all_AlbumListComponent.DataContext = null;
             alp_AlbumPageComponent.DataContext = null;
+            base.OnClosed(e);
         }
 
         private void MainWindow_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
