@@ -10,11 +10,11 @@ using Xunit;
 
 namespace GadgetModel.Tests
 {
-    /// <summary>The data files the program ships (002_ImageViewerClient), read through GadgetModel's own readers.</summary>
+    /// <summary>The data files the program ships (ImageViewerClient), read through GadgetModel's own readers.</summary>
     public class ShippedDataFilesTests
     {
         private static readonly string Root = FindRoot();
-        private static readonly string AppDir = Path.Combine(Root, "002_ImageViewerClient");
+        private static readonly string AppDir = Path.Combine(Root, "ImageViewerClient");
 
         private static string FindRoot()
         {
@@ -34,7 +34,7 @@ namespace GadgetModel.Tests
         private static IEnumerable<(string Code, int Args, string Where)> MessageCalls()
         {
             foreach (string file in Directory.GetFiles(Root, "*.cs", SearchOption.AllDirectories)
-                .Where(f => Regex.IsMatch(Path.GetRelativePath(Root, f), @"^\d{3}_[^/\\]+[/\\]src[/\\]")))
+                .Where(f => Regex.IsMatch(Path.GetRelativePath(Root, f), @"^(GadgetModel|ViewerCommon|AlbumViewer|PhotoViewer|ImageViewerClient)[/\\](?!(bin|obj)[/\\])")))
             {
                 string s = File.ReadAllText(file);
                 foreach (Match m in Regex.Matches(s, "getMessage\\(\"([A-Z0-9-]+)\""))
