@@ -1,6 +1,7 @@
 using log4net;
 using System.Reflection;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 
 namespace ImageViewerClient.GadgetModel.Utility
 {
@@ -37,12 +38,12 @@ namespace ImageViewerClient.GadgetModel.Utility
             string newAlbumId = string.Empty;
             string createdAlbumId = Common.WipeConnectionParameter.GetInstance.CreatedAlbumId;
             // -100 is returned unchanged when the request number is unknown.
-            int reValue = -100;
+            int reValue = WIPE_RESULT_CODES.FATAL_ERROR;
             string proxyHost = string.Empty;
             int proxyPort = 0;
 
             // Only UseFlg 1 turns the proxy on; any other value sends null host and port -1.
-            if (CurrentVariable.GetInstance.ProxyInfo.UseFlg == 1)
+            if (CurrentVariable.GetInstance.ProxyInfo.UseFlg == PROXY_USE_FLG.USE)
             {
                 proxyHost = CurrentVariable.GetInstance.ProxyInfo.NetHost;
                 proxyPort = CurrentVariable.GetInstance.ProxyInfo.NetPort;
@@ -57,7 +58,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             switch (wipeConnectionHelperNo)
             {
                 //初期起動
-                case 1:
+                case WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION:
                     // The session id is an out value here, so any earlier id is replaced by
                     // whatever the start call returns.
                     reValue 
@@ -80,7 +81,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                                 out sessionId);
                     break;
                 //終了
-                case 2:
+                case WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION:
                     // Ends the session held in CurrentSessionId. The out parameters keep their
                     // earlier values, so the write-back at the end stores the same data again.
                     reValue
@@ -89,7 +90,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                                 sessionId);
                     break;
                 //ログイン情報取得
-                case 3:
+                case WIPE_CONNECTION_HELPER_NO.LOG_IN:
                     reValue 
                         = CurrentVariable.GetInstance.WipeConnectionHelper.Login(
                                 CurrentVariable.GetInstance.UserInfo.UserID,
@@ -99,7 +100,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                                 out sessionId);
                     break;
                 //アルバムリストと容量情報取得
-                case 4:
+                case WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY:
                     // GetLatestCapFlag and StorageType must be set before calling with 4, because
                     // they control what is fetched.
                     reValue
@@ -116,7 +117,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                                 out sessionId);
                     break;
                 //アルバム配下画像情報取得
-                case 5:
+                case WIPE_CONNECTION_HELPER_NO.GET_ALBUM_IMAGE_LIST:
                     // AlbumId must be set before calling with 5, because it chooses the album to
                     // list.
                     reValue
@@ -130,7 +131,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                                 out sessionId);
                     break;
                 //アルバム作成
-                case 6:
+                case WIPE_CONNECTION_HELPER_NO.CREATE_ALBUM:
                     // Uses the root id read at the start, so an album list request (4) must have
                     // run first or null is passed.
                     reValue
