@@ -13,6 +13,7 @@ using ImageViewerClient.GadgetModel.Utility;
 using log4net;
 using ImageViewerClient.GadgetModel.WipeImplService;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 
 namespace ImageViewerClient.GadgetModel.Common
 {
@@ -553,7 +554,7 @@ namespace ImageViewerClient.GadgetModel.Common
                     
                     // ユーザー情報の取得
                     // 保存フラッグの取得
-                    this.UserInfo.SaveFlg = 0;
+                    this.UserInfo.SaveFlg = USER_ACCOUNT_SAVE.NOT_SAVE;
                     // Every tag read through Item(0) must be present in the file, because Item(0)
                     // gives null for a missing tag and InnerText on null throws. Only the two
                     // viewer location tags are optional. SaveFlg starts at 0, so non-numeric text
@@ -563,7 +564,7 @@ namespace ImageViewerClient.GadgetModel.Common
                         this.UserInfo.SaveFlg = intOutPut;
                     }
                     // Only exactly 1 restores the ID and password; any other number clears both.
-                    if (this.UserInfo.SaveFlg.Equals(1))
+                    if (this.UserInfo.SaveFlg.Equals(USER_ACCOUNT_SAVE.SAVE))
                     {
                         this.UserInfo.UserID = xmlDoc.GetElementsByTagName("UserID").Item(0).InnerText;
                         // The file holds the password in encrypted form, and it is decrypted only
@@ -582,13 +583,13 @@ namespace ImageViewerClient.GadgetModel.Common
 
                     // プロクシ情報の取得
                     // 使用フラッグの取得
-                    this.ProxyInfo.UseFlg = 0;
+                    this.ProxyInfo.UseFlg = PROXY_USE_FLG.NOT_USE;
                     if (int.TryParse(xmlDoc.GetElementsByTagName("UseFlg").Item(0).InnerText, out intOutPut))
                     {
                         this.ProxyInfo.UseFlg = intOutPut;
                     }
 
-                    if (this.ProxyInfo.UseFlg.Equals(1))
+                    if (this.ProxyInfo.UseFlg.Equals(PROXY_USE_FLG.USE))
                     {
                         this.ProxyInfo.NetHost = xmlDoc.GetElementsByTagName("NetHost").Item(0).InnerText;
                         // Previous host and port start equal to the loaded values. If the NetPort
@@ -658,7 +659,7 @@ namespace ImageViewerClient.GadgetModel.Common
                     PreAlbumID = xmlDoc.GetElementsByTagName("PreviousAlbumID").Item(0).InnerText;
 
                     //乾杯メッセージの取得
-                    BalloonVisibleFlg = 1;
+                    BalloonVisibleFlg = BALLOON_VISIBLE_FLG.VISIBLE;
                     // Defaults to 1 (show) when the text is not a number. Any integer is taken as
                     // it is, not only 0 or 1.
                     if (int.TryParse(xmlDoc.GetElementsByTagName("BalloonVisible").Item(0).InnerText, out intOutPut))
@@ -668,7 +669,7 @@ namespace ImageViewerClient.GadgetModel.Common
 
                     // 画像アップロード情報
                     // 画像アップロード状態
-                    ImageUploadInfo.ImageUploadStatus = 0;
+                    ImageUploadInfo.ImageUploadStatus = IMAGE_UPLOAD_STATUS.INACTIVE;
 
                     // 未アップロード時一時保存フォルダ
                     // 作業ディレクトリ\画像アップロードの未処理リストファイルを保存するフォルダ

@@ -8,6 +8,7 @@ using System.Windows.Media.Imaging;
 using System.Xml;
 
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 
 namespace ImageViewerClient.GadgetModel.Utility
 {
@@ -76,7 +77,7 @@ namespace ImageViewerClient.GadgetModel.Utility
         //-------------------------------------
         //  オンライン/オフライン設定(0:オフライン，1:オンライン)
         //-------------------------------------
-        private static Int32 onlineMode = 0; //Offline Settings 「Gadget.config」
+        private static Int32 onlineMode = EXECUTE_MODE.OFF_LINE; //Offline Settings 「Gadget.config」
         /// <summary>
         /// アプリケーション名
         /// </summary>
@@ -1718,7 +1719,7 @@ namespace ImageViewerClient.GadgetModel.Utility
             lock (syncRoot)
             {
                 // Loading always switches to online mode (1), whatever the field's initial 0 says.
-                OnlineMode = 1;
+                OnlineMode = EXECUTE_MODE.ON_LINE;
 
                 //-------------------------------------
                 //  アプリケーション名
