@@ -581,7 +581,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				result = ErrorConvert(lr.result.errorCode.Value);
 
-				if (0 == result)
+				if (NO_ERROR == result)
 				{
 					sessionId = i_SessionId;
 				}
@@ -751,7 +751,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 						appProxyPort,
 						out i_SessionId);
 
-					if (0 != result)
+					if (NO_ERROR != result)
 					{
 						// AccessViolationException is used only as a local jump to the matching
 						// catch below. That catch keeps the code already in result, so the caller
@@ -766,7 +766,7 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 						i_SessionId,
 						out i_SessionId);
 
-					if (0 != result)
+					if (NO_ERROR != result)
 					{
 						throw new AccessViolationException();
 					}
@@ -780,13 +780,13 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				result = ErrorConvert((int)sgicr.result.errorCode);
 
-				if (0 != result)
+				if (NO_ERROR != result)
 				{
 					throw new AccessViolationException();
 				}
 
 				// At this point result is always zero, because the check above throws otherwise.
-				if (0 == result)
+				if (NO_ERROR == result)
 				{
 					sessionId = i_SessionId;
 				}
@@ -1009,17 +1009,17 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				result = ErrorConvert((int)sgicr2.result.errorCode);
 
-				if (0 != result)
+				if (NO_ERROR != result)
 				{
 					throw new AccessViolationException();
 				}
 
-				if (0 == result)
+				if (NO_ERROR == result)
 				{
 					sessionId = i_SessionId;
 				}
 
-				if (0 != result)
+				if (NO_ERROR != result)
 				{
 					throw new AccessViolationException();
 				}
@@ -1199,12 +1199,12 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
 
 				result = ErrorConvert((int)crRes.result.errorCode);
 
-				if (0 != result)
+				if (NO_ERROR != result)
 				{
 					throw new AccessViolationException();
 				}
 
-				if (0 == result)
+				if (NO_ERROR == result)
 				{
 					sessionId = i_SessionId;
 					albumId = crRes.result.item.itemId;
