@@ -22,7 +22,7 @@ namespace ImageViewerClient.GadgetModel.Common
         private string[] albumIDs;
         /// <summary>動的配列</summary>
         private ArrayList imageURLs;
-        private int createdAlbumIds;
+        private int preAlbumRange;
         private int albumIndex;
         #endregion
 
@@ -53,14 +53,10 @@ namespace ImageViewerClient.GadgetModel.Common
             set { this.imageURLs = value; }
         }
 
-        /// <summary>
-        /// The public name differs from its backing field createdAlbumId; both refer to the same
-        /// int.
-        /// </summary>
         public int PreAlbumRange
         {
-            get { return this.createdAlbumIds; }
-            set { this.createdAlbumIds = value; }
+            get { return this.preAlbumRange; }
+            set { this.preAlbumRange = value; }
         }
 
         public int AlbumIndex
