@@ -28,7 +28,7 @@ namespace ImageViewerClient.GadgetModel.Utility
         #endregion
 
         /// <summary>
-        /// Read under syncRoot. In the shown code it is only ever set to false.
+        /// Read under syncRoot. ShowMsg sets it while its message box is open.
         /// </summary>
         public bool IsDialogShowing
         {
