@@ -425,9 +425,9 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
             int retCode = (int)ResultCodeList.NO_ERROR;
             try
             {
-                string[] loginResults = { "\r\n", "sessionId", "resultCode", "<", ">", "</" };
+                string[] separators = { "\r\n", "sessionId", "resultCode", "<", ">", "</" };
 
-                string[] xmlArray = xmlData.Split(loginResults, StringSplitOptions.None);
+                string[] xmlArray = xmlData.Split(separators, StringSplitOptions.None);
 
                 sessionIdFromWipe = xmlArray[7];
 
@@ -487,14 +487,14 @@ namespace ImageViewerClient.GadgetModel.ConnectionHelper
         {
             // ローカル変数の宣言
             int retCode = (int)ResultCodeList.NO_ERROR;
-            int checkSumTemp = 0;
+            int index = 0;
             int checksumF = 0;
 
             try
             {
-                for (checkSumTemp = 0; checkSumTemp < bynaryImage.Length; checkSumTemp++)
+                for (index = 0; index < bynaryImage.Length; index++)
                 {
-                    checksumF = checksumF + bynaryImage[checkSumTemp];
+                    checksumF = checksumF + bynaryImage[index];
 
                     // 16ビットを超えた分を除く
                     if (0xFFFF < checksumF)
