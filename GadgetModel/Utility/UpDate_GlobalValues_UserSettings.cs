@@ -137,9 +137,9 @@ namespace ImageViewerClient.GadgetModel.Utility
             XmlNode xGetNode = xmlDoc.GetElementsByTagName(TagName).Item(0);
 
             // 更新情報書込
-            XmlElement retsPassword = xmlDoc.CreateElement(TagName);
-            retsPassword.InnerText = newText;
-            wRootNode.InsertBefore(retsPassword, xGetNode);
+            XmlElement newElement = xmlDoc.CreateElement(TagName);
+            newElement.InnerText = newText;
+            wRootNode.InsertBefore(newElement, xGetNode);
             if (xGetNode != null)
             {
                 wRootNode.RemoveChild(xGetNode);
