@@ -145,20 +145,20 @@ namespace ImageViewerClient.ViewerCommon
                     CurrentVariable.GetInstance.ImageUploadInfo.UnUploadFolder + "/" + CurrentVariable.GetInstance.UserInfo.UserID + CurrentVariable.GetInstance.ImageUploadInfo.UnUploadExtension;
 
                 //queryPIBの実行
-                int iRet = wipeCtl.DoWIPEConnection((int)WIPE_CONNECTION_HELPER_NO.LOG_IN);
+                int iRet = wipeCtl.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.LOG_IN);
                 // Network and system errors are only logged and leave the window open for a retry.
                 // An authentication error also shows a message. An unknown code closes the window
                 // with a false result.
                 switch (iRet)
                 {
-                    case (int)WIPE_RESULT_CODES.NO_ERROR:
+                    case WIPE_RESULT_CODES.NO_ERROR:
                         resultUserAuthentication = true;
                         break;
-                    case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
-                    case (int)WIPE_RESULT_CODES.WIPE_FATAL_ERROR:
+                    case WIPE_RESULT_CODES.CONNECTION_ERROR:
+                    case WIPE_RESULT_CODES.WIPE_FATAL_ERROR:
                         logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-002",iRet.ToString()));
                         break;
-                    case (int)WIPE_RESULT_CODES.LOGIN_ERROR:
+                    case WIPE_RESULT_CODES.LOGIN_ERROR:
                         logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-003",iRet.ToString()));
                         Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-001"),MSG_TYPE.Information);
                         break;

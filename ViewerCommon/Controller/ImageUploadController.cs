@@ -76,7 +76,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
             logger.Info("ImageUploadController.ShowBalloon　Start");
 
             // Nothing is shown unless balloons are switched on.
-            if ((int)BALLOON_VISIBLE_FLG.VISIBLE == CurrentVariable.GetInstance.BalloonVisibleFlg)
+            if (BALLOON_VISIBLE_FLG.VISIBLE == CurrentVariable.GetInstance.BalloonVisibleFlg)
             {
                 string title = string.Empty;
 
@@ -119,7 +119,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
         {
             logger.Info("ImageUploadController.executeImageUpload　Start");
 
-            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
+            int wipeResult = WIPE_RESULT_CODES.FATAL_ERROR;
             
             string i_SessionId = string.Empty;
 
@@ -165,7 +165,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
             // The total counts both the new files and every file already pending upload.
             long mergeFileSize = 0L;
             long albumFreeSpace = 0L;
-            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
+            int wipeResult = WIPE_RESULT_CODES.FATAL_ERROR;
 
             // A null list counts as no new files.
             if (null != lstAddUnUpLoad)
@@ -187,8 +187,8 @@ namespace ImageViewerClient.ViewerCommon.Controller
             WipeConnectionParameter.GetInstance.GetLatestCapFlag = true;
             // The flag asks for the latest capacity and is cleared only after a successful
             // request.
-            wipeResult = new WipeConnectionController().DoWIPEConnection((int)WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
-            if (((int)WIPE_RESULT_CODES.NO_ERROR).Equals(wipeResult))
+            wipeResult = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
+            if (WIPE_RESULT_CODES.NO_ERROR.Equals(wipeResult))
             {
                 WipeConnectionParameter.GetInstance.GetLatestCapFlag = false;
                 // Example: capacity 1000 and used 600 give 400 free; pending 250 plus new 150 is
@@ -239,9 +239,9 @@ namespace ImageViewerClient.ViewerCommon.Controller
             WipeConnectionParameter.GetInstance.GetLatestCapFlag = true;
             // This variant shows no dialogs, makes one attempt and handles no exceptions; the raw
             // code goes out through wipeResult for the caller to check.
-            wipeResult = new WipeConnectionController().DoWIPEConnectionAsync((int)WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
+            wipeResult = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
 
-            if (((int)WIPE_RESULT_CODES.NO_ERROR).Equals(wipeResult))
+            if (WIPE_RESULT_CODES.NO_ERROR.Equals(wipeResult))
             {
                 WipeConnectionParameter.GetInstance.GetLatestCapFlag = false;
                 albumFreeSpace = WipeConnectionParameter.GetInstance.WipeUserCapacityContainer.StorageCapacity

@@ -44,7 +44,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
 
             bool ret = false;
 
-            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
+            int wipeResult = WIPE_RESULT_CODES.FATAL_ERROR;
 
             //保存フラグ
             int saveFlg = CurrentVariable.GetInstance.UserInfo.SaveFlg;
@@ -53,15 +53,15 @@ namespace ImageViewerClient.ViewerCommon.Controller
 
             LoginWindow loginWindow = null;
 
-            if (((int)USER_ACCOUNT_SAVE.SAVE).Equals(saveFlg))
+            if (USER_ACCOUNT_SAVE.SAVE.Equals(saveFlg))
             {//『→　入力したユーザー情報の保存の有無　＝　1：保存する』の場合
                 
                 //『→ 前回情報でのWIPE通信情報取得処理 を実行する。』
-                wipeResult = wipeConnectionController.DoWIPEConnection((int)WIPE_CONNECTION_HELPER_NO.LOG_IN);
+                wipeResult = wipeConnectionController.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.LOG_IN);
 
                 switch (wipeResult)
                 {
-                    case (int)WIPE_RESULT_CODES.NO_ERROR:
+                    case WIPE_RESULT_CODES.NO_ERROR:
                         {
                             //前回情報でのWIPE通信情報取得処理　の結果　＝　0：成功。の場合、
                             logger.Debug("ログイン正常終了");
@@ -77,15 +77,15 @@ namespace ImageViewerClient.ViewerCommon.Controller
                     // Reaching here means DoWIPEConnection already showed its retry dialog and the
                     // user cancelled or closed it, so the result is false and no login window
                     // follows.
-                    case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
-                    case (int)WIPE_RESULT_CODES.TIMEOUT:
+                    case WIPE_RESULT_CODES.CONNECTION_ERROR:
+                    case WIPE_RESULT_CODES.TIMEOUT:
                         {
                             //『-5000 or -5001：接続エラー』の場合、
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-002", wipeResult.ToString()));
 
                             break;
                         }
-                    case (int)WIPE_RESULT_CODES.LOGIN_ERROR:
+                    case WIPE_RESULT_CODES.LOGIN_ERROR:
                         {
                             //『-1003：認証エラー』の場合、
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-003", wipeResult.ToString()));
@@ -107,7 +107,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
 
             // Only save-off or -1003 lead to the login window; connection and other errors end
             // with false.
-            if (((int)USER_ACCOUNT_SAVE.NOT_SAVE).Equals(saveFlg) || ((int)WIPE_RESULT_CODES.LOGIN_ERROR).Equals(wipeResult))
+            if (USER_ACCOUNT_SAVE.NOT_SAVE.Equals(saveFlg) || WIPE_RESULT_CODES.LOGIN_ERROR.Equals(wipeResult))
             {
                 logger.Debug("SaveFlg が「0：保存しない」or resultCode が「認証エラー」の場合");
 

@@ -61,7 +61,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
         {
             logger.Info("指定したWIPE通信処理　開始");
 
-            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
+            int wipeResult = WIPE_RESULT_CODES.FATAL_ERROR;
 
             //通信処理再実行を行うかどうか
             bool retryFlg = false;
@@ -80,15 +80,15 @@ namespace ImageViewerClient.ViewerCommon.Controller
                 
                 switch (wipeResult)
                 {
-                    case (int)WIPE_RESULT_CODES.NO_ERROR:
+                    case WIPE_RESULT_CODES.NO_ERROR:
                         {
                             logger.Info(Messages.GetInstance.getMessage("ASU-LOG-000-001", "WIPE_CONNECTION_HELPER_NO:" + wipeConnectionHelperNo.ToString()));
                             
                             break;
                         }
 
-                    case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
-                    case (int)WIPE_RESULT_CODES.TIMEOUT:
+                    case WIPE_RESULT_CODES.CONNECTION_ERROR:
+                    case WIPE_RESULT_CODES.TIMEOUT:
                         {
                             //接続不可能エラー
                             //結果コードが-5000か-5001のとき、エラーダイアログを表示する
@@ -121,13 +121,13 @@ namespace ImageViewerClient.ViewerCommon.Controller
                             break;
                         }
 
-                    case (int)WIPE_RESULT_CODES.LOGIN_ERROR:
+                    case WIPE_RESULT_CODES.LOGIN_ERROR:
                         {
                             //『-1003：認証エラー』の場合、
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-999-003", wipeResult.ToString()));
                             
                             //IDパスワード再入力実施する。
-                            if (!((int)WIPE_CONNECTION_HELPER_NO.LOG_IN).Equals(wipeConnectionHelperNo))
+                            if (!WIPE_CONNECTION_HELPER_NO.LOG_IN.Equals(wipeConnectionHelperNo))
                             {//初回通信処理への対応
                                 LoginWindow loginWindow = new LoginWindow();
 
@@ -157,7 +157,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
                         
                     // Authority errors are logged with the album id and not retried. The helper
                     // converts the service's 7xx item authority codes to ALREADY_LOGIN.
-                    case (int)WIPE_RESULT_CODES.ALREADY_LOGIN:
+                    case WIPE_RESULT_CODES.ALREADY_LOGIN:
 
                         {
                             logger.Error(Messages.GetInstance.getMessage("ASU-LOG-002-009",
@@ -181,9 +181,9 @@ namespace ImageViewerClient.ViewerCommon.Controller
             } while (retryFlg);
 
             // Pattern NUM_2 is always reported as success, whatever the request returned.
-            if (((int)WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION).Equals(wipeConnectionHelperNo))
+            if (WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION.Equals(wipeConnectionHelperNo))
             {
-                wipeResult = (int)WIPE_RESULT_CODES.NO_ERROR;
+                wipeResult = WIPE_RESULT_CODES.NO_ERROR;
             }
 
             logger.Info("指定したWIPE通信処理　終了");
@@ -199,16 +199,16 @@ namespace ImageViewerClient.ViewerCommon.Controller
         /// <returns>結果コード</returns>
         public int DoWIPEConnectionAsync(int wipeConnectionHelperNo)
         {
-            int wipeResult = (int)WIPE_RESULT_CODES.FATAL_ERROR;
+            int wipeResult = WIPE_RESULT_CODES.FATAL_ERROR;
             
             ExecuteConnection executeConnection = new ExecuteConnection();
 
             wipeResult = executeConnection.executeWIPEConnection(wipeConnectionHelperNo);
 
             // Same as in DoWIPEConnection: pattern NUM_2 always reports success.
-            if (((int)WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION).Equals(wipeConnectionHelperNo))
+            if (WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION.Equals(wipeConnectionHelperNo))
             {
-                wipeResult = (int)WIPE_RESULT_CODES.NO_ERROR;
+                wipeResult = WIPE_RESULT_CODES.NO_ERROR;
             }
 
             //呼び出し元で例外ハンドリング、結果コードハンドリングをすること
