@@ -180,7 +180,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
 
             } while (retryFlg);
 
-            // Pattern NUM_2 is always reported as success, whatever the request returned.
+            // END_WIPE_CONNECTION is always reported as success, whatever the request returned.
             if (WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION.Equals(wipeConnectionHelperNo))
             {
                 wipeResult = WIPE_RESULT_CODES.NO_ERROR;
@@ -205,7 +205,7 @@ namespace ImageViewerClient.ViewerCommon.Controller
 
             wipeResult = executeConnection.executeWIPEConnection(wipeConnectionHelperNo);
 
-            // Same as in DoWIPEConnection: pattern NUM_2 always reports success.
+            // Same as in DoWIPEConnection: END_WIPE_CONNECTION always reports success.
             if (WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION.Equals(wipeConnectionHelperNo))
             {
                 wipeResult = WIPE_RESULT_CODES.NO_ERROR;
