@@ -6,6 +6,7 @@ using System.Windows.Data;
 using System.Xml;
 using log4net;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.ViewerCommon.Controller;
 
@@ -100,7 +101,7 @@ namespace ImageViewerClient.ViewerCommon
             // The balloon checkbox is checked only when the stored flag is exactly 1. Any other
             // value leaves the checkbox in its XAML default state. EtcSetting writes the flag back
             // as 1 or 0.
-            if (CurrentVariable.GetInstance.BalloonVisibleFlg == 1)
+            if (CurrentVariable.GetInstance.BalloonVisibleFlg == BALLOON_VISIBLE_FLG.VISIBLE)
             {
                 ((CheckBox)this.see_SetEtc.chb_BalloonVisible).IsChecked = true;
             }
@@ -273,7 +274,7 @@ namespace ImageViewerClient.ViewerCommon
         {
             logger.Info("アカウント設定処理　開始");
             bool result = false;
-            int wipeResult = -100;
+            int wipeResult = WIPE_RESULT_CODES.FATAL_ERROR;
             WipeConnectionController wipeController = new WipeConnectionController();
 
             string userName = sea_SetAccount.teb_UserId.Text;
@@ -292,7 +293,7 @@ namespace ImageViewerClient.ViewerCommon
                 #region 入力チェック
                 // An account change is refused while ImageUploadStatus is non-zero. In that case
                 // nothing is changed and false is returned.
-                if (!CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus.Equals(0))
+                if (!CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus.Equals(IMAGE_UPLOAD_STATUS.INACTIVE))
                 {
                     logger.Error(Messages.GetInstance.getMessage("ASU-LOG-002-001"));
                     Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-003-003"), MSG_TYPE.Information);
@@ -313,29 +314,29 @@ namespace ImageViewerClient.ViewerCommon
                 CurrentVariable.GetInstance.UserInfo.Password = password;
 
                 // WIPE切断
-                wipeResult = wipeController.DoWIPEConnection(2);
+                wipeResult = wipeController.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.END_WIPE_CONNECTION);
                 // The old session id is dropped once the connection is torn down.
                 CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
 
                 // WIPE接続
-                wipeResult = wipeController.DoWIPEConnection(1); //画像通信ハンドル開く
+                wipeResult = wipeController.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION); //画像通信ハンドル開く
 
                 // If the handle cannot be reopened, the application shuts down without rolling
                 // back UserInfo, and false is returned.
-                if (!0.Equals(wipeResult))
+                if (!WIPE_RESULT_CODES.NO_ERROR.Equals(wipeResult))
                 {
                     System.Windows.Application.Current.Shutdown();
                     return result;
                 }
 
                 // The session result decides whether the new credentials are kept or rolled back.
-                wipeResult = wipeController.DoWIPEConnection(3); //セッション開始
+                wipeResult = wipeController.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.LOG_IN); //セッション開始
 
                 switch (wipeResult)
                 {
                     // ※2020/2/5　フラグ更新と別メソッドによるユーザー情報更新の順番が逆になっていると
                     //    ユーザー情報画面でリストのクリアに失敗していたため順番を修正しました。
-                    case 0:　                                                                                                                  // 正常の場合
+                    case WIPE_RESULT_CODES.NO_ERROR:　                                                                                         // 正常の場合
                         CurrentVariable.GetInstance.ChangeUser = true;
                         // PreUserID and PrePassword become the rollback point for later failed
                         // changes.
@@ -346,8 +347,8 @@ namespace ImageViewerClient.ViewerCommon
                         result = true;
                         break;
 
-                    case -5000:
-                    case -5001:                                                                                                               // ID、パスワード違反の場合
+                    case WIPE_RESULT_CODES.TIMEOUT:
+                    case WIPE_RESULT_CODES.CONNECTION_ERROR:                                                                                  // タイムアウト、接続エラーの場合
                         // For -5000 and -5001 the credentials are restored without a message or a
                         // log entry.
                         CurrentVariable.GetInstance.UserInfo.UserID = CurrentVariable.GetInstance.UserInfo.PreUserID;
@@ -357,7 +358,7 @@ namespace ImageViewerClient.ViewerCommon
 
                     // For -1003 the credentials are restored, the error is logged, and a message
                     // is shown.
-                    case -1003:
+                    case WIPE_RESULT_CODES.LOGIN_ERROR:
                         CurrentVariable.GetInstance.UserInfo.UserID = CurrentVariable.GetInstance.UserInfo.PreUserID;
                         CurrentVariable.GetInstance.UserInfo.Password = CurrentVariable.GetInstance.UserInfo.PrePassword;
                         CurrentVariable.GetInstance.UserInfo.UserID = CurrentVariable.GetInstance.UserInfo.PreUserID;
@@ -608,13 +609,13 @@ namespace ImageViewerClient.ViewerCommon
         {
             logger.Info("その他設定処理　開始");
 
-            int balloonFlg = 0;
+            int balloonFlg = BALLOON_VISIBLE_FLG.HIDDEN;
             //画像新規読込にて吹き出しを表示
             if (((CheckBox)this.see_SetEtc.chb_BalloonVisible).IsChecked.Value)
             {
                 // 1 means show balloons and 0 means hide them. The constructor checks for exactly
                 // 1.
-                balloonFlg = 1;
+                balloonFlg = BALLOON_VISIBLE_FLG.VISIBLE;
             }
 
             // The global flag is updated even when the settings file is missing.
