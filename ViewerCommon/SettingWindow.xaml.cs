@@ -103,7 +103,7 @@ namespace ImageViewerClient.ViewerCommon
             // as 1 or 0.
             if (CurrentVariable.GetInstance.BalloonVisibleFlg == BALLOON_VISIBLE_FLG.VISIBLE)
             {
-                ((CheckBox)this.see_SetEtc.chb_BalloonVisible).IsChecked = true;
+                this.see_SetEtc.chb_BalloonVisible.IsChecked = true;
             }
 
             this.but_Apply.Click += new RoutedEventHandler(OnApply);
@@ -611,7 +611,7 @@ namespace ImageViewerClient.ViewerCommon
 
             int balloonFlg = BALLOON_VISIBLE_FLG.HIDDEN;
             //画像新規読込にて吹き出しを表示
-            if (((CheckBox)this.see_SetEtc.chb_BalloonVisible).IsChecked.Value)
+            if (this.see_SetEtc.chb_BalloonVisible.IsChecked.Value)
             {
                 // 1 means show balloons and 0 means hide them. The constructor checks for exactly
                 // 1.
