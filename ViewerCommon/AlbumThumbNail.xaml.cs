@@ -58,10 +58,9 @@ namespace ImageViewerClient.ViewerCommon
 				img_ThumbNail.Source = src;
 			}
 
-			Utility app = new Utility();
 			// The trimmed name is written back to the property, so later readers of AlbumName get
 			// the trimmed form too.
-			SetCurrentValue(AlbumNameProperty, app.TrimDoubleByteSpace(AlbumName));
+			SetCurrentValue(AlbumNameProperty, new Utility().TrimDoubleByteSpace(AlbumName));
 			lab_AlbumTitle.Content = AlbumName;
 			logger.Info("AlbumThumbNail.AlbumThumbNail_Loaded　End");
 		}
