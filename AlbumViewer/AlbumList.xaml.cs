@@ -9,7 +9,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Timers;
 using System.Diagnostics;
-using System.Linq;
 using System.IO;
 using System.Configuration;
 using System.Reflection;
