@@ -16,6 +16,7 @@ using System.Reflection;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.GadgetModel.ConnectionHelper.Container;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.ViewerCommon;
 using ImageViewerClient.ViewerCommon.Controller;
 
@@ -140,9 +141,9 @@ namespace ImageViewerClient.AlbumViewer
             WipeConnectionController vWipeController = new WipeConnectionController();
             // Only a return of 0 counts as success. On any other value the list, the page count
             // and the shelf keep their previous state and false is returned.
-            int vRet = vWipeController.DoWIPEConnection(4);     //  アルバムリスト取得
+            int vRet = vWipeController.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);     //  アルバムリスト取得
 
-            if (vRet == 0)  //  取得成功の場合はアルバム情報を取得する
+            if (vRet == WIPE_RESULT_CODES.NO_ERROR)  //  取得成功の場合はアルバム情報を取得する
             {
                 // The list is copied so the sort below reorders only this control's list, not the
                 // shared container. List.Sort is not stable, so albums with equal AlbumSortIndex

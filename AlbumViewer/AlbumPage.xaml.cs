@@ -9,6 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ImageViewerClient.GadgetModel.Common;
 using ImageViewerClient.GadgetModel.ConnectionHelper.Container;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.ViewerCommon;
 using ImageViewerClient.ViewerCommon.Controller;
@@ -161,8 +162,8 @@ namespace ImageViewerClient.AlbumViewer
             int result = 0;
             // A result of 0 means success and -1008 has its own message. Other results leave the
             // page without photos and show no message.
-            result = new WipeConnectionController().DoWIPEConnection(5);
-            if (result == 0)
+            result = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_IMAGE_LIST);
+            if (result == WIPE_RESULT_CODES.NO_ERROR)
             {
                 // A successful call with no image list is treated as an error and the album list
                 // is shown again.
@@ -212,7 +213,7 @@ namespace ImageViewerClient.AlbumViewer
                     GotoListPage(this, null);
                 }
             }
-            else if (result == -1008)
+            else if (result == WIPE_RESULT_CODES.INVALID_ITEM_ID)
             {
                 Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-004-002"), MSG_TYPE.Error);
                 GotoListPage(this, null);
