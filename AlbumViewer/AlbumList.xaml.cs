@@ -112,8 +112,7 @@ namespace ImageViewerClient.AlbumViewer
         //  ビューワー起動アプリを終了させる
         private void CloseAlbumListApp(object sender, RoutedEventArgs e)
         {
-            Window contentWindow = Window.GetWindow(this);
-            contentWindow.Close();
+            Window.GetWindow(this).Close();
         }
 
         private void AlbumList_Loaded(object sender, RoutedEventArgs e)
@@ -138,10 +137,9 @@ namespace ImageViewerClient.AlbumViewer
             hideAnimation.To = 0;
             hideAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(0));
 
-            WipeConnectionController vWipeController = new WipeConnectionController();
             // Only a return of 0 counts as success. On any other value the list, the page count
             // and the shelf keep their previous state and false is returned.
-            int vRet = vWipeController.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);     //  アルバムリスト取得
+            int vRet = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);     //  アルバムリスト取得
 
             if (vRet == WIPE_RESULT_CODES.NO_ERROR)  //  取得成功の場合はアルバム情報を取得する
             {

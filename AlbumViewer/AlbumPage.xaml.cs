@@ -68,8 +68,7 @@ namespace ImageViewerClient.AlbumViewer
 
         private void ClosePhotobookApp(object sender, RoutedEventArgs e)
         {
-            Window window = Window.GetWindow(this);
-            window.Close();
+            Window.GetWindow(this).Close();
         }
 
         private void OnLineMaterialLinkInitialize(object sender, RoutedEventArgs e)
