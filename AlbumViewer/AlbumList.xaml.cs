@@ -9,7 +9,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Timers;
 using System.Diagnostics;
-using System.Linq;
 using System.IO;
 using System.Configuration;
 using System.Reflection;
@@ -17,6 +16,7 @@ using System.Reflection;
 using ImageViewerClient.GadgetModel.Utility;
 using ImageViewerClient.GadgetModel.ConnectionHelper.Container;
 using ImageViewerClient.GadgetModel.Common;
+using ImageViewerClient.GadgetModel.Const;
 using ImageViewerClient.ViewerCommon;
 using ImageViewerClient.ViewerCommon.Controller;
 
@@ -112,8 +112,7 @@ namespace ImageViewerClient.AlbumViewer
         //  ビューワー起動アプリを終了させる
         private void CloseAlbumListApp(object sender, RoutedEventArgs e)
         {
-            Window contentWindow = Window.GetWindow(this);
-            contentWindow.Close();
+            Window.GetWindow(this).Close();
         }
 
         private void AlbumList_Loaded(object sender, RoutedEventArgs e)
@@ -138,12 +137,11 @@ namespace ImageViewerClient.AlbumViewer
             hideAnimation.To = 0;
             hideAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(0));
 
-            WipeConnectionController vWipeController = new WipeConnectionController();
             // Only a return of 0 counts as success. On any other value the list, the page count
             // and the shelf keep their previous state and false is returned.
-            int vRet = vWipeController.DoWIPEConnection(4);     //  アルバムリスト取得
+            int vRet = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);     //  アルバムリスト取得
 
-            if (vRet == 0)  //  取得成功の場合はアルバム情報を取得する
+            if (vRet == WIPE_RESULT_CODES.NO_ERROR)  //  取得成功の場合はアルバム情報を取得する
             {
                 // The list is copied so the sort below reorders only this control's list, not the
                 // shared container. List.Sort is not stable, so albums with equal AlbumSortIndex
