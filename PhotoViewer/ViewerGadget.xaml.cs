@@ -649,7 +649,7 @@ namespace ImageViewerClient.PhotoViewer
                         _ret = (int)e.Result;
 
                         switch (_ret) {
-                        case (int)WIPE_RESULT_CODES.NO_ERROR:
+                        case WIPE_RESULT_CODES.NO_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.NO_ERROR");
 
                             // アルバムコンボリスト作成
@@ -669,8 +669,8 @@ namespace ImageViewerClient.PhotoViewer
                                 Debug.WriteLine("_imgDwnloadBackgroundWorker is Busy");
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.TIMEOUT:
-                        case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
+                        case WIPE_RESULT_CODES.TIMEOUT:
+                        case WIPE_RESULT_CODES.CONNECTION_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.TIMEOUT");
                             // IsBusy is already false while RunWorkerCompleted runs, so the worker
                             // can be restarted from its own completion.
@@ -695,7 +695,7 @@ namespace ImageViewerClient.PhotoViewer
                                 Application.Current.Shutdown();
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.FATAL_ERROR:
+                        case WIPE_RESULT_CODES.FATAL_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.FATAL_ERROR");
                             logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                             this.Visibility = System.Windows.Visibility.Visible;
@@ -822,7 +822,7 @@ namespace ImageViewerClient.PhotoViewer
                     //画像リスト取得
                     int _ret = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_IMAGE_LIST);
 
-                    if ((int)WIPE_RESULT_CODES.NO_ERROR == _ret)
+                    if (WIPE_RESULT_CODES.NO_ERROR == _ret)
                     {
                         if (null != WipeConnectionParameter.GetInstance.WipeAlbumImageListContainer)
                         {
@@ -835,7 +835,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 else
                 {
-                    e.Result = (int)WIPE_RESULT_CODES.NO_ERROR;
+                    e.Result = WIPE_RESULT_CODES.NO_ERROR;
                 }
 
                 logger.Info("画像リストダウンロード処理 終了");
@@ -868,15 +868,15 @@ namespace ImageViewerClient.PhotoViewer
                     _ret = (int)e.Result;
                     switch (_ret)
                     {
-                        case (int)WIPE_RESULT_CODES.NO_ERROR:
+                        case WIPE_RESULT_CODES.NO_ERROR:
                             createSlideShowImgList();
                             if (!timeSpanChecker.IsEnabled) {
                                 Debug.WriteLine("StartSlideShow() called in _imgDwnloadBackgroundWorker_RunWorkerCompleted");
                                 StartSlideShow();
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.TIMEOUT:
-                        case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
+                        case WIPE_RESULT_CODES.TIMEOUT:
+                        case WIPE_RESULT_CODES.CONNECTION_ERROR:
                             if (ShowAlertDialog())
                             {
                                 CurrentVariable.GetInstance.Reconnected = true;
@@ -893,7 +893,7 @@ namespace ImageViewerClient.PhotoViewer
                                 Application.Current.Shutdown();
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.FATAL_ERROR:
+                        case WIPE_RESULT_CODES.FATAL_ERROR:
                             logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.Information, this);
@@ -1119,14 +1119,14 @@ namespace ImageViewerClient.PhotoViewer
                 // failure. Codes 1 to 3 are set earlier with path lists as payload.
                 if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out remaining))
                 {
-                    if (remaining != 0 && remaining == (int)WIPE_RESULT_CODES.LOGIN_ERROR)
+                    if (remaining != 0 && remaining == WIPE_RESULT_CODES.LOGIN_ERROR)
                     {
                         e.Result = new object[] { 
                             4,
                             _unUpLoadFileInfoList
                         };
                     }
-                    else if (remaining == (int)WIPE_RESULT_CODES.TIMEOUT || remaining == (int)WIPE_RESULT_CODES.CONNECTION_ERROR)
+                    else if (remaining == WIPE_RESULT_CODES.TIMEOUT || remaining == WIPE_RESULT_CODES.CONNECTION_ERROR)
                     {
                         e.Result = new object[] { 
                             5,
@@ -1372,10 +1372,10 @@ namespace ImageViewerClient.PhotoViewer
         {
             logger.Info("画像ファイルアップロード処理 開始");
             // Defaults to success, so an empty queue or a fully drained queue reports NORMAL.
-            e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL;
+            e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL;
             if (0 < CurrentVariable.GetInstance.LstUnUploadFileInfo.Count)
             {
-                CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.ACTIVE_FILE_UN_LOCK;
+                CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = IMAGE_UPLOAD_STATUS.ACTIVE_FILE_UN_LOCK;
 
                 ImageUploadController imgCtr = new ImageUploadController();
                 UpHelperConnectionHelper client = new UpHelperConnectionHelper(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort, ApplicationResource.GetInstance.WipeVersion, ApplicationResource.GetInstance.OperatorId, ApplicationResource.GetInstance.RetryCount, ApplicationResource.GetInstance.RetryInterval, ApplicationResource.GetInstance.TimeoutTime);
@@ -1419,12 +1419,12 @@ namespace ImageViewerClient.PhotoViewer
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Info(MessageBox.GetInstance.getMessage("ASU-LOG-002-007", _file));
                                 break;
-                            case (int)UP_HELPER_RESULT_CODES.INVALID_IMAGE:
+                            case UP_HELPER_RESULT_CODES.INVALID_IMAGE:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-011", _file));
                                 break;
-                            case (int)UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
+                            case UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-012", _file));
@@ -1432,18 +1432,18 @@ namespace ImageViewerClient.PhotoViewer
                             // Network failures stop the whole run with APP_NG. The completion
                             // handler then offers a retry or shuts down, and the queue stays
                             // intact either way.
-                            case (int)WIPE_RESULT_CODES.TIMEOUT:
-                            case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
-                                e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG;
+                            case WIPE_RESULT_CODES.TIMEOUT:
+                            case WIPE_RESULT_CODES.CONNECTION_ERROR:
+                                e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-002", _ret));
                                 return;
                             // The session error stops the run with SID_ERROR, and the completion
                             // handler asks for a new login before restarting.
-                            case (int)UP_HELPER_RESULT_CODES.AUTHORIZATION_ERROR:
-                                e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR;
+                            case UP_HELPER_RESULT_CODES.AUTHORIZATION_ERROR:
+                                e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-003", _ret));
                                 return;
-                            case (int)UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
+                            case UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
@@ -1451,7 +1451,7 @@ namespace ImageViewerClient.PhotoViewer
                             // Any code not listed ends the run as FATAL_ERROR, and the completion
                             // handler shuts the application down.
                             default:
-                                e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_FATAL_ERROR;
+                                e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_FATAL_ERROR;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                                 return;
                         }
@@ -1482,7 +1482,7 @@ namespace ImageViewerClient.PhotoViewer
             logger.Info("画像ファイルアップロード終了処理 開始");
             // Status and icon are reset before the result is checked, whatever the outcome. The
             // retry branches below start the icon again.
-            CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.INACTIVE;
+            CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = IMAGE_UPLOAD_STATUS.INACTIVE;
             EndChangeUploadIcon();
             UpdateTips();
 
@@ -1501,10 +1501,10 @@ namespace ImageViewerClient.PhotoViewer
                     ImageUploadController _imgCtr = new ImageUploadController();
                     switch ((int)e.Result)
                     {
-                        case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL:
+                        case IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL:
                             _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.end, string.Empty);
                             break;
-                        case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG:
+                        case IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG:
                             if (ShowAlertDialog())
                             {
                                 StartChangeUploadIcon();
@@ -1517,7 +1517,7 @@ namespace ImageViewerClient.PhotoViewer
                                 Application.Current.Shutdown();
                             }
                             break;
-                        case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR:
+                        case IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR:
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-003-001"), MSG_TYPE.Information, this);
                             CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
