@@ -118,7 +118,7 @@ namespace ImageViewerClient.PhotoViewer
                 WipeConnectionController controler = new WipeConnectionController();
                 // Only a return of 0 counts as success. Any other value leaves the result false,
                 // but the dialog still closes below.
-                if (0 == controler.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.CREATE_ALBUM))
+                if (WIPE_RESULT_CODES.NO_ERROR == controler.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.CREATE_ALBUM))
                 {
                     logger.Debug("ストレージに新規アルバムを作成する　正常終了");
                     resultCreateNewAlbum = true;

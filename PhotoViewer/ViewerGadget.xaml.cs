@@ -500,7 +500,7 @@ namespace ImageViewerClient.PhotoViewer
                         // reaches index 1 >= 1 right after its first image.
                         if (photoFilePathList.Count <= photoIndex)
                         {
-                            if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                            if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                             {
                                 // All Image ,Re Download 
                                 while (_albumDwnloadBackgroundWorker.IsBusy) {
@@ -603,7 +603,7 @@ namespace ImageViewerClient.PhotoViewer
                 int _ret = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
                 Debug.WriteLine("Wipe Access Done : Result = " + _ret);
 
-                if (0 == _ret)
+                if (WIPE_RESULT_CODES.NO_ERROR == _ret)
                 {
                     Debug.WriteLine("Set AlbumList");
                     _albumListContainaer = WipeConnectionParameter.GetInstance.WipeAlbumListContainer;
@@ -1119,7 +1119,7 @@ namespace ImageViewerClient.PhotoViewer
                 // failure. Codes 1 to 3 are set earlier with path lists as payload.
                 if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out remaining))
                 {
-                    if (remaining != 0 && remaining == WIPE_RESULT_CODES.LOGIN_ERROR)
+                    if (remaining != WIPE_RESULT_CODES.NO_ERROR && remaining == WIPE_RESULT_CODES.LOGIN_ERROR)
                     {
                         e.Result = new object[] { 
                             4,
@@ -1299,7 +1299,7 @@ namespace ImageViewerClient.PhotoViewer
                                 MSG_TYPE.Information, this);
                             CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
                             int _rst = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
-                            if (0 == _rst)
+                            if (WIPE_RESULT_CODES.NO_ERROR == _rst)
                             {
                                 // The files are validated again only after a successful login. If
                                 // the check call or the login fails, the dropped files are
@@ -1415,7 +1415,7 @@ namespace ImageViewerClient.PhotoViewer
 
                         switch (_ret)
                         {
-                            case 0:
+                            case UP_HELPER_RESULT_CODES.NO_ERROR:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Info(MessageBox.GetInstance.getMessage("ASU-LOG-002-007", _file));
                                 break;
@@ -1525,7 +1525,7 @@ namespace ImageViewerClient.PhotoViewer
                             // Login is offered only when the check call returns 0. Otherwise the
                             // queue stays filled but stops until the next upload starts or the
                             // session-end prompt saves it.
-                            if (0 == _ret)
+                            if (WIPE_RESULT_CODES.NO_ERROR == _ret)
                             {
                                 if (ShowLoginWindow())
                                 {
@@ -1951,7 +1951,7 @@ namespace ImageViewerClient.PhotoViewer
                                             // triggers this.
                                             if (photoFilePathList.Count <= photoIndex)
                                             {
-                                                if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                                                if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                                                 {
                                                     // All Image ,Re Download 
                                                     while (_albumDwnloadBackgroundWorker.IsBusy) {
@@ -2025,7 +2025,7 @@ namespace ImageViewerClient.PhotoViewer
 
                                             if (photoFilePathList.Count <= photoIndex)
                                             {
-                                                if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                                                if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                                                 {
                                                     // All Image ,Re Download 
                                                     while (_albumDwnloadBackgroundWorker.IsBusy) {
@@ -2461,7 +2461,7 @@ namespace ImageViewerClient.PhotoViewer
             {
                 // Range 0 collects every Long or Temp album that has a top image. Only AlbumIDs[0]
                 // is used by the image download, so the shuffle below picks the album to show.
-                if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                 {
                     string _photoAlbumID = string.Empty;
                     for (int i = 0; i < this._albumListContainaer.Length; i++)
