@@ -1113,20 +1113,20 @@ namespace ImageViewerClient.PhotoViewer
                 //ユーザー容量チェック
                 logger.Info("ユーザー容量チェック");
                 ImageUploadController ctr = new ImageUploadController();
-                int remaining = 0;
+                int wipeResult = 0;
                 // Result codes sent to the completion handler: 0 ok, 4 the capacity call returned
                 // the session error code, 5 timeout or connection failure, 7 any other capacity
                 // failure. Codes 1 to 3 are set earlier with path lists as payload.
-                if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out remaining))
+                if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out wipeResult))
                 {
-                    if (remaining != WIPE_RESULT_CODES.NO_ERROR && remaining == WIPE_RESULT_CODES.LOGIN_ERROR)
+                    if (wipeResult != WIPE_RESULT_CODES.NO_ERROR && wipeResult == WIPE_RESULT_CODES.LOGIN_ERROR)
                     {
                         e.Result = new object[] { 
                             4,
                             _unUpLoadFileInfoList
                         };
                     }
-                    else if (remaining == WIPE_RESULT_CODES.TIMEOUT || remaining == WIPE_RESULT_CODES.CONNECTION_ERROR)
+                    else if (wipeResult == WIPE_RESULT_CODES.TIMEOUT || wipeResult == WIPE_RESULT_CODES.CONNECTION_ERROR)
                     {
                         e.Result = new object[] { 
                             5,
