@@ -269,8 +269,8 @@ namespace ImageViewerClient.PhotoViewer
             //画像登録用バックグラウンドワーカー
             this._imgUploadBackgroundWorker = new BackgroundWorker();
             this._imgUploadBackgroundWorker.WorkerSupportsCancellation = true;
-            this._imgUploadBackgroundWorker.DoWork += new DoWorkEventHandler(_backgroundWorker_DoWork);
-            this._imgUploadBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backgroundWorker_RunWorkerCompleted);
+            this._imgUploadBackgroundWorker.DoWork += new DoWorkEventHandler(_imgUploadBackgroundWorker_DoWork);
+            this._imgUploadBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_imgUploadBackgroundWorker_RunWorkerCompleted);
             //ファイルチェック用バックグラウンドワーカー
             this._imgValidationBackgroundWorker = new BackgroundWorker();
             this._imgValidationBackgroundWorker.WorkerSupportsCancellation = true;
@@ -1368,7 +1368,7 @@ namespace ImageViewerClient.PhotoViewer
         /// </summary>
         /// <param name="sender">送信元</param>
         /// <param name="e">イベントパラメータ</param>
-        private void _backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void _imgUploadBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             logger.Info("画像ファイルアップロード処理 開始");
             // Defaults to success, so an empty queue or a fully drained queue reports NORMAL.
@@ -1477,7 +1477,7 @@ namespace ImageViewerClient.PhotoViewer
         /// </summary>
         /// <param name="sender">送信元</param>
         /// <param name="e">イベントパラメータ</param>
-        private void _backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void _imgUploadBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             logger.Info("画像ファイルアップロード終了処理 開始");
             // Status and icon are reset before the result is checked, whatever the outcome. The
