@@ -2737,13 +2737,13 @@ namespace ImageViewerClient.PhotoViewer
             logger.Info("スライドショー時間変更　開始");
             try
             {
-                int _tbfr = this.displayTime;
-                int _tbaf = this.animationTime;
+                int _preDisplayTime = this.displayTime;
+                int _preAnimationTime = this.animationTime;
                 this.displayTime = CurrentVariable.GetInstance.SlideShowInfo.TimeSpan;
                 // Changing the display time stops both storyboards and restarts the fade, whose
                 // completion calls WaitAnimation and restarts the timing chain with the new
                 // durations.
-                if (_tbfr != this.displayTime || _tbaf != this.animationTime)
+                if (_preDisplayTime != this.displayTime || _preAnimationTime != this.animationTime)
                 {
                     this.waitStoryboard.Stop();
                     this.fadeInStoryboard.Stop();
