@@ -1312,8 +1312,7 @@ namespace ImageViewerClient.PhotoViewer
                                     // the rerun.
                                     foreach (UnUpLoadFile _unUpLoadFileInfo in  (List<UnUpLoadFile>)((object[])e.Result)[1])
                                     {
-                                        UnUpLoadFile _file = _unUpLoadFileInfo;
-                                        _strList.Add(_file.UpLoadFile);
+                                        _strList.Add(_unUpLoadFileInfo.UpLoadFile);
                                     }
                                     _imgValidationBackgroundWorker.RunWorkerAsync(new object[] { 
                                         null,
@@ -1331,8 +1330,7 @@ namespace ImageViewerClient.PhotoViewer
                                 List<string> _strList = new List<string>();
                                 foreach (UnUpLoadFile _unUpLoadFileInfo in (List<UnUpLoadFile>)((object[])e.Result)[1])
                                 {
-                                    UnUpLoadFile _file = _unUpLoadFileInfo;
-                                    _strList.Add(_file.UpLoadFile);
+                                    _strList.Add(_unUpLoadFileInfo.UpLoadFile);
                                 }
                                 _imgValidationBackgroundWorker.RunWorkerAsync(new object[] { 
                                     null,
