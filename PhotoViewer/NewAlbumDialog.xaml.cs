@@ -161,8 +161,7 @@ namespace ImageViewerClient.PhotoViewer
             char[] charsToTrim = { ' ' };
             // Only ASCII spaces are trimmed. A name of "   " is rejected, while tabs or full-width
             // spaces count as content and pass.
-            string s = newAlbumName.Trim(charsToTrim);
-            if (string.IsNullOrEmpty(s))
+            if (string.IsNullOrEmpty(newAlbumName.Trim(charsToTrim)))
             {
                 return false;
             }

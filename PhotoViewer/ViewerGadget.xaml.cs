@@ -2481,10 +2481,9 @@ namespace ImageViewerClient.PhotoViewer
                         // Joined with "," and split again with Utility.DELIMITER_CHARS, so that
                         // set must contain ','.
                         CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs = _photoAlbumID.Split(Utility.DELIMITER_CHARS);
-                        Random rnd = new Random();
                         // Each id gets a key from this call's random seed, so the comparison stays
                         // consistent (Array.Sort requires it) and the order differs on every call.
-                        int seed = rnd.Next();
+                        int seed = new Random().Next();
                         Array.Sort(CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs, delegate(string x, string y) { return HashCode.Combine(seed, x).CompareTo(HashCode.Combine(seed, y)); });
                         // Reversal keeps the album that was just shown from coming first again
                         // when there are at least two. Example: previously "A", shuffled [A,B,C]
@@ -2600,8 +2599,7 @@ namespace ImageViewerClient.PhotoViewer
                     {
                         ComboBoxItem _album = new ComboBoxItem();
                         _album.Tag = albumlist.AlbumId;
-                        Utility _utility = new Utility();
-                        albumlist.AlbumName = _utility.TrimDoubleByteSpace(albumlist.AlbumName);
+                        albumlist.AlbumName = new Utility().TrimDoubleByteSpace(albumlist.AlbumName);
                         _album.Content = albumlist.AlbumName;
 
                         // 以前保持していたアルバムIDと一致した場合は選択する
