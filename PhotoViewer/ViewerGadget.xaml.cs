@@ -1380,7 +1380,7 @@ namespace ImageViewerClient.PhotoViewer
 
                 if (CurrentVariable.GetInstance.Reconnected)
                 {
-                    int _ret = client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
+                    client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
                     CurrentVariable.GetInstance.Reconnected = false;
                 }
 
@@ -2307,10 +2307,8 @@ namespace ImageViewerClient.PhotoViewer
                         {
                             XmlDocument _doc = new XmlDocument();
                             _doc.Load(CurrentVariable.GetInstance.UserSettingsFile);
-                            XmlNode _currentSettings = _doc.DocumentElement;
 
-                            UpDate_GlobalValues_UserSettings _up_DataSets = new UpDate_GlobalValues_UserSettings();
-                            _up_DataSets.UpDateXmlNode(_doc, "PreviousAlbumID", CurrentVariable.GetInstance.PreAlbumID);
+                            new UpDate_GlobalValues_UserSettings().UpDateXmlNode(_doc, "PreviousAlbumID", CurrentVariable.GetInstance.PreAlbumID);
                             _doc.Save(CurrentVariable.GetInstance.UserSettingsFile);
                         }
 
@@ -2540,7 +2538,7 @@ namespace ImageViewerClient.PhotoViewer
         private static void SetProxy()
         {
             UpHelperConnectionHelper client = new UpHelperConnectionHelper(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort, ApplicationResource.GetInstance.WipeVersion, ApplicationResource.GetInstance.OperatorId, ApplicationResource.GetInstance.RetryCount, ApplicationResource.GetInstance.RetryInterval, ApplicationResource.GetInstance.TimeoutTime);
-            int _ret = client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
+            client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
         }
 
         /// <summary>
