@@ -320,15 +320,15 @@ namespace ImageViewerClient.PhotoViewer
             this.AllowDrop = true;			// ドラッグ&ドロップ可能
 
             //促進用画像は設定ファイルのパスに格納されているファイルを採用する
-            BitmapImage _notingImage = new BitmapImage();
-            _notingImage.BeginInit();
+            BitmapImage _promptUploadImage = new BitmapImage();
+            _promptUploadImage.BeginInit();
             // Relative to the process working directory, not the executable's folder; the logo
             // below follows the same rule.
-            _notingImage.UriSource = new Uri(Environment.CurrentDirectory + @"/" + ApplicationResource.GetInstance.PromptUploadImagePath, UriKind.Absolute);
-            _notingImage.EndInit();
+            _promptUploadImage.UriSource = new Uri(Environment.CurrentDirectory + @"/" + ApplicationResource.GetInstance.PromptUploadImagePath, UriKind.Absolute);
+            _promptUploadImage.EndInit();
             this.ima_PromptUploadPhoto.Width = UP_LOAD_WIDTH;
             this.ima_PromptUploadPhoto.Height = UP_LOAD_HEIGHT;
-            this.ima_PromptUploadPhoto.Source = _notingImage;
+            this.ima_PromptUploadPhoto.Source = _promptUploadImage;
 
             isSlideshowUpadating = false;
             isSlideShowStop = true;
