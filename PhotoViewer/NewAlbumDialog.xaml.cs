@@ -206,14 +206,14 @@ namespace ImageViewerClient.PhotoViewer
             double parentWindowHeight = parent.RenderSize.Height;
 
             // 自分画面のサイズを整理
-            double viewerWidthPotision = this.RenderSize.Width;
-            double viewerHeightPotision = this.RenderSize.Height;
+            double dialogWidth = this.RenderSize.Width;
+            double dialogHeight = this.RenderSize.Height;
 
             //viewer画面の中心位置を求めてセットする
-            this.Left = parent.Left + (parentWindowWidth / 2) - (viewerWidthPotision / 2);
+            this.Left = parent.Left + (parentWindowWidth / 2) - (dialogWidth / 2);
             // Centre on the parent. For example, with parent.Left = 100, parent width 800 and this
             // dialog at 360 wide, Left = 100 + 400 - 180 = 320.
-            this.Top = parent.Top + (parentWindowHeight / 2) - (viewerHeightPotision / 2);
+            this.Top = parent.Top + (parentWindowHeight / 2) - (dialogHeight / 2);
 
             logger.Info("NewAlbumDialog.DefaultAlbumNameSet　End");
         }
