@@ -269,8 +269,8 @@ namespace ImageViewerClient.PhotoViewer
             //画像登録用バックグラウンドワーカー
             this._imgUploadBackgroundWorker = new BackgroundWorker();
             this._imgUploadBackgroundWorker.WorkerSupportsCancellation = true;
-            this._imgUploadBackgroundWorker.DoWork += new DoWorkEventHandler(_backgroundWorker_DoWork);
-            this._imgUploadBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_backgroundWorker_RunWorkerCompleted);
+            this._imgUploadBackgroundWorker.DoWork += new DoWorkEventHandler(_imgUploadBackgroundWorker_DoWork);
+            this._imgUploadBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_imgUploadBackgroundWorker_RunWorkerCompleted);
             //ファイルチェック用バックグラウンドワーカー
             this._imgValidationBackgroundWorker = new BackgroundWorker();
             this._imgValidationBackgroundWorker.WorkerSupportsCancellation = true;
@@ -320,15 +320,15 @@ namespace ImageViewerClient.PhotoViewer
             this.AllowDrop = true;			// ドラッグ&ドロップ可能
 
             //促進用画像は設定ファイルのパスに格納されているファイルを採用する
-            BitmapImage _notingImage = new BitmapImage();
-            _notingImage.BeginInit();
+            BitmapImage _promptUploadImage = new BitmapImage();
+            _promptUploadImage.BeginInit();
             // Relative to the process working directory, not the executable's folder; the logo
             // below follows the same rule.
-            _notingImage.UriSource = new Uri(Environment.CurrentDirectory + @"/" + ApplicationResource.GetInstance.PromptUploadImagePath, UriKind.Absolute);
-            _notingImage.EndInit();
+            _promptUploadImage.UriSource = new Uri(Environment.CurrentDirectory + @"/" + ApplicationResource.GetInstance.PromptUploadImagePath, UriKind.Absolute);
+            _promptUploadImage.EndInit();
             this.ima_PromptUploadPhoto.Width = UP_LOAD_WIDTH;
             this.ima_PromptUploadPhoto.Height = UP_LOAD_HEIGHT;
-            this.ima_PromptUploadPhoto.Source = _notingImage;
+            this.ima_PromptUploadPhoto.Source = _promptUploadImage;
 
             isSlideshowUpadating = false;
             isSlideShowStop = true;
@@ -500,7 +500,7 @@ namespace ImageViewerClient.PhotoViewer
                         // reaches index 1 >= 1 right after its first image.
                         if (photoFilePathList.Count <= photoIndex)
                         {
-                            if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                            if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                             {
                                 // All Image ,Re Download 
                                 while (_albumDwnloadBackgroundWorker.IsBusy) {
@@ -603,7 +603,7 @@ namespace ImageViewerClient.PhotoViewer
                 int _ret = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_LIST_AND_USER_CAPACITY);
                 Debug.WriteLine("Wipe Access Done : Result = " + _ret);
 
-                if (0 == _ret)
+                if (WIPE_RESULT_CODES.NO_ERROR == _ret)
                 {
                     Debug.WriteLine("Set AlbumList");
                     _albumListContainaer = WipeConnectionParameter.GetInstance.WipeAlbumListContainer;
@@ -649,7 +649,7 @@ namespace ImageViewerClient.PhotoViewer
                         _ret = (int)e.Result;
 
                         switch (_ret) {
-                        case (int)WIPE_RESULT_CODES.NO_ERROR:
+                        case WIPE_RESULT_CODES.NO_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.NO_ERROR");
 
                             // アルバムコンボリスト作成
@@ -669,8 +669,8 @@ namespace ImageViewerClient.PhotoViewer
                                 Debug.WriteLine("_imgDwnloadBackgroundWorker is Busy");
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.TIMEOUT:
-                        case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
+                        case WIPE_RESULT_CODES.TIMEOUT:
+                        case WIPE_RESULT_CODES.CONNECTION_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.TIMEOUT");
                             // IsBusy is already false while RunWorkerCompleted runs, so the worker
                             // can be restarted from its own completion.
@@ -695,7 +695,7 @@ namespace ImageViewerClient.PhotoViewer
                                 Application.Current.Shutdown();
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.FATAL_ERROR:
+                        case WIPE_RESULT_CODES.FATAL_ERROR:
                             Debug.WriteLine("WIPE_RESULT_CODES.FATAL_ERROR");
                             logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                             this.Visibility = System.Windows.Visibility.Visible;
@@ -822,7 +822,7 @@ namespace ImageViewerClient.PhotoViewer
                     //画像リスト取得
                     int _ret = new WipeConnectionController().DoWIPEConnectionAsync(WIPE_CONNECTION_HELPER_NO.GET_ALBUM_IMAGE_LIST);
 
-                    if ((int)WIPE_RESULT_CODES.NO_ERROR == _ret)
+                    if (WIPE_RESULT_CODES.NO_ERROR == _ret)
                     {
                         if (null != WipeConnectionParameter.GetInstance.WipeAlbumImageListContainer)
                         {
@@ -835,7 +835,7 @@ namespace ImageViewerClient.PhotoViewer
                 }
                 else
                 {
-                    e.Result = (int)WIPE_RESULT_CODES.NO_ERROR;
+                    e.Result = WIPE_RESULT_CODES.NO_ERROR;
                 }
 
                 logger.Info("画像リストダウンロード処理 終了");
@@ -868,15 +868,15 @@ namespace ImageViewerClient.PhotoViewer
                     _ret = (int)e.Result;
                     switch (_ret)
                     {
-                        case (int)WIPE_RESULT_CODES.NO_ERROR:
+                        case WIPE_RESULT_CODES.NO_ERROR:
                             createSlideShowImgList();
                             if (!timeSpanChecker.IsEnabled) {
                                 Debug.WriteLine("StartSlideShow() called in _imgDwnloadBackgroundWorker_RunWorkerCompleted");
                                 StartSlideShow();
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.TIMEOUT:
-                        case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
+                        case WIPE_RESULT_CODES.TIMEOUT:
+                        case WIPE_RESULT_CODES.CONNECTION_ERROR:
                             if (ShowAlertDialog())
                             {
                                 CurrentVariable.GetInstance.Reconnected = true;
@@ -893,7 +893,7 @@ namespace ImageViewerClient.PhotoViewer
                                 Application.Current.Shutdown();
                             }
                             break;
-                        case (int)WIPE_RESULT_CODES.FATAL_ERROR:
+                        case WIPE_RESULT_CODES.FATAL_ERROR:
                             logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-999-001"), MSG_TYPE.Information, this);
@@ -1113,20 +1113,20 @@ namespace ImageViewerClient.PhotoViewer
                 //ユーザー容量チェック
                 logger.Info("ユーザー容量チェック");
                 ImageUploadController ctr = new ImageUploadController();
-                int remaining = 0;
+                int wipeResult = 0;
                 // Result codes sent to the completion handler: 0 ok, 4 the capacity call returned
                 // the session error code, 5 timeout or connection failure, 7 any other capacity
                 // failure. Codes 1 to 3 are set earlier with path lists as payload.
-                if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out remaining))
+                if (!ctr.CheckEnableCapacityAsync(_unUpLoadFileInfoList, out wipeResult))
                 {
-                    if (remaining != 0 && remaining == (int)WIPE_RESULT_CODES.LOGIN_ERROR)
+                    if (wipeResult != WIPE_RESULT_CODES.NO_ERROR && wipeResult == WIPE_RESULT_CODES.LOGIN_ERROR)
                     {
                         e.Result = new object[] { 
                             4,
                             _unUpLoadFileInfoList
                         };
                     }
-                    else if (remaining == (int)WIPE_RESULT_CODES.TIMEOUT || remaining == (int)WIPE_RESULT_CODES.CONNECTION_ERROR)
+                    else if (wipeResult == WIPE_RESULT_CODES.TIMEOUT || wipeResult == WIPE_RESULT_CODES.CONNECTION_ERROR)
                     {
                         e.Result = new object[] { 
                             5,
@@ -1299,7 +1299,7 @@ namespace ImageViewerClient.PhotoViewer
                                 MSG_TYPE.Information, this);
                             CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
                             int _rst = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
-                            if (0 == _rst)
+                            if (WIPE_RESULT_CODES.NO_ERROR == _rst)
                             {
                                 // The files are validated again only after a successful login. If
                                 // the check call or the login fails, the dropped files are
@@ -1312,8 +1312,7 @@ namespace ImageViewerClient.PhotoViewer
                                     // the rerun.
                                     foreach (UnUpLoadFile _unUpLoadFileInfo in  (List<UnUpLoadFile>)((object[])e.Result)[1])
                                     {
-                                        UnUpLoadFile _file = _unUpLoadFileInfo;
-                                        _strList.Add(_file.UpLoadFile);
+                                        _strList.Add(_unUpLoadFileInfo.UpLoadFile);
                                     }
                                     _imgValidationBackgroundWorker.RunWorkerAsync(new object[] { 
                                         null,
@@ -1331,8 +1330,7 @@ namespace ImageViewerClient.PhotoViewer
                                 List<string> _strList = new List<string>();
                                 foreach (UnUpLoadFile _unUpLoadFileInfo in (List<UnUpLoadFile>)((object[])e.Result)[1])
                                 {
-                                    UnUpLoadFile _file = _unUpLoadFileInfo;
-                                    _strList.Add(_file.UpLoadFile);
+                                    _strList.Add(_unUpLoadFileInfo.UpLoadFile);
                                 }
                                 _imgValidationBackgroundWorker.RunWorkerAsync(new object[] { 
                                     null,
@@ -1368,21 +1366,21 @@ namespace ImageViewerClient.PhotoViewer
         /// </summary>
         /// <param name="sender">送信元</param>
         /// <param name="e">イベントパラメータ</param>
-        private void _backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void _imgUploadBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             logger.Info("画像ファイルアップロード処理 開始");
             // Defaults to success, so an empty queue or a fully drained queue reports NORMAL.
-            e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL;
+            e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL;
             if (0 < CurrentVariable.GetInstance.LstUnUploadFileInfo.Count)
             {
-                CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.ACTIVE_FILE_UN_LOCK;
+                CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = IMAGE_UPLOAD_STATUS.ACTIVE_FILE_UN_LOCK;
 
                 ImageUploadController imgCtr = new ImageUploadController();
                 UpHelperConnectionHelper client = new UpHelperConnectionHelper(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort, ApplicationResource.GetInstance.WipeVersion, ApplicationResource.GetInstance.OperatorId, ApplicationResource.GetInstance.RetryCount, ApplicationResource.GetInstance.RetryInterval, ApplicationResource.GetInstance.TimeoutTime);
 
                 if (CurrentVariable.GetInstance.Reconnected)
                 {
-                    int _ret = client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
+                    client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
                     CurrentVariable.GetInstance.Reconnected = false;
                 }
 
@@ -1415,16 +1413,16 @@ namespace ImageViewerClient.PhotoViewer
 
                         switch (_ret)
                         {
-                            case 0:
+                            case UP_HELPER_RESULT_CODES.NO_ERROR:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Info(MessageBox.GetInstance.getMessage("ASU-LOG-002-007", _file));
                                 break;
-                            case (int)UP_HELPER_RESULT_CODES.INVALID_IMAGE:
+                            case UP_HELPER_RESULT_CODES.INVALID_IMAGE:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-011", _file));
                                 break;
-                            case (int)UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
+                            case UP_HELPER_RESULT_CODES.IMAGE_UPLOAD_ERROR:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-002-008", _file, _ret));
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-012", _file));
@@ -1432,18 +1430,18 @@ namespace ImageViewerClient.PhotoViewer
                             // Network failures stop the whole run with APP_NG. The completion
                             // handler then offers a retry or shuts down, and the queue stays
                             // intact either way.
-                            case (int)WIPE_RESULT_CODES.TIMEOUT:
-                            case (int)WIPE_RESULT_CODES.CONNECTION_ERROR:
-                                e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG;
+                            case WIPE_RESULT_CODES.TIMEOUT:
+                            case WIPE_RESULT_CODES.CONNECTION_ERROR:
+                                e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-002", _ret));
                                 return;
                             // The session error stops the run with SID_ERROR, and the completion
                             // handler asks for a new login before restarting.
-                            case (int)UP_HELPER_RESULT_CODES.AUTHORIZATION_ERROR:
-                                e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR;
+                            case UP_HELPER_RESULT_CODES.AUTHORIZATION_ERROR:
+                                e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-003", _ret));
                                 return;
-                            case (int)UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
+                            case UP_HELPER_RESULT_CODES.FILE_NOT_FOUND_ERROR:
                                 lock (CurrentVariable.GetInstance.LstUnUploadFileInfo) CurrentVariable.GetInstance.LstUnUploadFileInfo.RemoveAt(0);
                                 logger.ErrorFormat(MessageBox.GetInstance.getMessage("ASU-LOG-002-004"), _file);
                                 new ImageUploadController().ShowBalloon(ImageUploadController.ShowBalloonType.error, MessageBox.GetInstance.getMessage("ASU-ASC-002-013", _file));
@@ -1451,7 +1449,7 @@ namespace ImageViewerClient.PhotoViewer
                             // Any code not listed ends the run as FATAL_ERROR, and the completion
                             // handler shuts the application down.
                             default:
-                                e.Result = (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_FATAL_ERROR;
+                                e.Result = IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_FATAL_ERROR;
                                 logger.Error(MessageBox.GetInstance.getMessage("ASU-LOG-999-004", _ret));
                                 return;
                         }
@@ -1477,12 +1475,12 @@ namespace ImageViewerClient.PhotoViewer
         /// </summary>
         /// <param name="sender">送信元</param>
         /// <param name="e">イベントパラメータ</param>
-        private void _backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void _imgUploadBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             logger.Info("画像ファイルアップロード終了処理 開始");
             // Status and icon are reset before the result is checked, whatever the outcome. The
             // retry branches below start the icon again.
-            CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = (int)IMAGE_UPLOAD_STATUS.INACTIVE;
+            CurrentVariable.GetInstance.ImageUploadInfo.ImageUploadStatus = IMAGE_UPLOAD_STATUS.INACTIVE;
             EndChangeUploadIcon();
             UpdateTips();
 
@@ -1501,10 +1499,10 @@ namespace ImageViewerClient.PhotoViewer
                     ImageUploadController _imgCtr = new ImageUploadController();
                     switch ((int)e.Result)
                     {
-                        case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL:
+                        case IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_NORMAL:
                             _imgCtr.ShowBalloon(ImageUploadController.ShowBalloonType.end, string.Empty);
                             break;
-                        case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG:
+                        case IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_APP_NG:
                             if (ShowAlertDialog())
                             {
                                 StartChangeUploadIcon();
@@ -1517,7 +1515,7 @@ namespace ImageViewerClient.PhotoViewer
                                 Application.Current.Shutdown();
                             }
                             break;
-                        case (int)IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR:
+                        case IMAGE_UPLOAD_FINISH_CODES.UPLOAD_FINISH_STS_SID_ERROR:
                             this.Visibility = System.Windows.Visibility.Visible;
                             MessageBox.GetInstance.ShowMsg(MessageBox.GetInstance.getMessage("ASU-ASC-003-001"), MSG_TYPE.Information, this);
                             CurrentVariable.GetInstance.CurrentSessionId = string.Empty;
@@ -1525,7 +1523,7 @@ namespace ImageViewerClient.PhotoViewer
                             // Login is offered only when the check call returns 0. Otherwise the
                             // queue stays filled but stops until the next upload starts or the
                             // session-end prompt saves it.
-                            if (0 == _ret)
+                            if (WIPE_RESULT_CODES.NO_ERROR == _ret)
                             {
                                 if (ShowLoginWindow())
                                 {
@@ -1951,7 +1949,7 @@ namespace ImageViewerClient.PhotoViewer
                                             // triggers this.
                                             if (photoFilePathList.Count <= photoIndex)
                                             {
-                                                if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                                                if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                                                 {
                                                     // All Image ,Re Download 
                                                     while (_albumDwnloadBackgroundWorker.IsBusy) {
@@ -2025,7 +2023,7 @@ namespace ImageViewerClient.PhotoViewer
 
                                             if (photoFilePathList.Count <= photoIndex)
                                             {
-                                                if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                                                if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                                                 {
                                                     // All Image ,Re Download 
                                                     while (_albumDwnloadBackgroundWorker.IsBusy) {
@@ -2309,10 +2307,8 @@ namespace ImageViewerClient.PhotoViewer
                         {
                             XmlDocument _doc = new XmlDocument();
                             _doc.Load(CurrentVariable.GetInstance.UserSettingsFile);
-                            XmlNode _currentSettings = _doc.DocumentElement;
 
-                            UpDate_GlobalValues_UserSettings _up_DataSets = new UpDate_GlobalValues_UserSettings();
-                            _up_DataSets.UpDateXmlNode(_doc, "PreviousAlbumID", CurrentVariable.GetInstance.PreAlbumID);
+                            new UpDate_GlobalValues_UserSettings().UpDateXmlNode(_doc, "PreviousAlbumID", CurrentVariable.GetInstance.PreAlbumID);
                             _doc.Save(CurrentVariable.GetInstance.UserSettingsFile);
                         }
 
@@ -2461,7 +2457,7 @@ namespace ImageViewerClient.PhotoViewer
             {
                 // Range 0 collects every Long or Temp album that has a top image. Only AlbumIDs[0]
                 // is used by the image download, so the shuffle below picks the album to show.
-                if (0 == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
+                if (CONST.ALL_ALBUMS == CurrentVariable.GetInstance.SlideShowInfo.PreAlbumRange)
                 {
                     string _photoAlbumID = string.Empty;
                     for (int i = 0; i < this._albumListContainaer.Length; i++)
@@ -2483,10 +2479,9 @@ namespace ImageViewerClient.PhotoViewer
                         // Joined with "," and split again with Utility.DELIMITER_CHARS, so that
                         // set must contain ','.
                         CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs = _photoAlbumID.Split(Utility.DELIMITER_CHARS);
-                        Random rnd = new Random();
                         // Each id gets a key from this call's random seed, so the comparison stays
                         // consistent (Array.Sort requires it) and the order differs on every call.
-                        int seed = rnd.Next();
+                        int seed = new Random().Next();
                         Array.Sort(CurrentVariable.GetInstance.SlideShowInfo.AlbumIDs, delegate(string x, string y) { return HashCode.Combine(seed, x).CompareTo(HashCode.Combine(seed, y)); });
                         // Reversal keeps the album that was just shown from coming first again
                         // when there are at least two. Example: previously "A", shuffled [A,B,C]
@@ -2543,7 +2538,7 @@ namespace ImageViewerClient.PhotoViewer
         private static void SetProxy()
         {
             UpHelperConnectionHelper client = new UpHelperConnectionHelper(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort, ApplicationResource.GetInstance.WipeVersion, ApplicationResource.GetInstance.OperatorId, ApplicationResource.GetInstance.RetryCount, ApplicationResource.GetInstance.RetryInterval, ApplicationResource.GetInstance.TimeoutTime);
-            int _ret = client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
+            client.SetProxy(CurrentVariable.GetInstance.ProxyInfo.NetHost, CurrentVariable.GetInstance.ProxyInfo.NetPort);
         }
 
         /// <summary>
@@ -2602,8 +2597,7 @@ namespace ImageViewerClient.PhotoViewer
                     {
                         ComboBoxItem _album = new ComboBoxItem();
                         _album.Tag = albumlist.AlbumId;
-                        Utility _utility = new Utility();
-                        albumlist.AlbumName = _utility.TrimDoubleByteSpace(albumlist.AlbumName);
+                        albumlist.AlbumName = new Utility().TrimDoubleByteSpace(albumlist.AlbumName);
                         _album.Content = albumlist.AlbumName;
 
                         // 以前保持していたアルバムIDと一致した場合は選択する
@@ -2737,13 +2731,13 @@ namespace ImageViewerClient.PhotoViewer
             logger.Info("スライドショー時間変更　開始");
             try
             {
-                int _tbfr = this.displayTime;
-                int _tbaf = this.animationTime;
+                int _preDisplayTime = this.displayTime;
+                int _preAnimationTime = this.animationTime;
                 this.displayTime = CurrentVariable.GetInstance.SlideShowInfo.TimeSpan;
                 // Changing the display time stops both storyboards and restarts the fade, whose
                 // completion calls WaitAnimation and restarts the timing chain with the new
                 // durations.
-                if (_tbfr != this.displayTime || _tbaf != this.animationTime)
+                if (_preDisplayTime != this.displayTime || _preAnimationTime != this.animationTime)
                 {
                     this.waitStoryboard.Stop();
                     this.fadeInStoryboard.Stop();

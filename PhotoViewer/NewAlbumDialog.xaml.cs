@@ -118,7 +118,7 @@ namespace ImageViewerClient.PhotoViewer
                 WipeConnectionController controler = new WipeConnectionController();
                 // Only a return of 0 counts as success. Any other value leaves the result false,
                 // but the dialog still closes below.
-                if (0 == controler.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.CREATE_ALBUM))
+                if (WIPE_RESULT_CODES.NO_ERROR == controler.DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.CREATE_ALBUM))
                 {
                     logger.Debug("ストレージに新規アルバムを作成する　正常終了");
                     resultCreateNewAlbum = true;
@@ -161,8 +161,7 @@ namespace ImageViewerClient.PhotoViewer
             char[] charsToTrim = { ' ' };
             // Only ASCII spaces are trimmed. A name of "   " is rejected, while tabs or full-width
             // spaces count as content and pass.
-            string s = newAlbumName.Trim(charsToTrim);
-            if (string.IsNullOrEmpty(s))
+            if (string.IsNullOrEmpty(newAlbumName.Trim(charsToTrim)))
             {
                 return false;
             }
@@ -207,14 +206,14 @@ namespace ImageViewerClient.PhotoViewer
             double parentWindowHeight = parent.RenderSize.Height;
 
             // 自分画面のサイズを整理
-            double viewerWidthPotision = this.RenderSize.Width;
-            double viewerHeightPotision = this.RenderSize.Height;
+            double dialogWidth = this.RenderSize.Width;
+            double dialogHeight = this.RenderSize.Height;
 
             //viewer画面の中心位置を求めてセットする
-            this.Left = parent.Left + (parentWindowWidth / 2) - (viewerWidthPotision / 2);
+            this.Left = parent.Left + (parentWindowWidth / 2) - (dialogWidth / 2);
             // Centre on the parent. For example, with parent.Left = 100, parent width 800 and this
             // dialog at 360 wide, Left = 100 + 400 - 180 = 320.
-            this.Top = parent.Top + (parentWindowHeight / 2) - (viewerHeightPotision / 2);
+            this.Top = parent.Top + (parentWindowHeight / 2) - (dialogHeight / 2);
 
             logger.Info("NewAlbumDialog.DefaultAlbumNameSet　End");
         }
