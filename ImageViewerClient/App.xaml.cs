@@ -373,7 +373,7 @@ namespace ImageViewerClient
         {
             logger.Info("自動バージョンアップ処理 開始");
 
-            int resultCode = -100;
+            int resultCode = VER_UP_RESULT_CODES.FATAL_ERROR;
             e.Result = 0;
 
             StringBuilder cuVersion = new StringBuilder();
@@ -428,7 +428,7 @@ namespace ImageViewerClient
 
             #endregion
 
-            if (resultCode == 0)
+            if (resultCode == VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST)
             {
                 // OS判定
                 OperatingSystem objOS = Environment.OSVersion;
@@ -454,7 +454,7 @@ namespace ImageViewerClient
                 e.Result = resultCode;
                 return;
             }
-            else if (-3000 == resultCode)
+            else if (VER_UP_RESULT_CODES.NO_ERROR == resultCode)
             {
                 // 最新
 
@@ -502,7 +502,7 @@ namespace ImageViewerClient
                             loadCampaignInfo,
                             SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_CampaignInfo,
                             out cuVersion);
-                    if (resultCode == 0)
+                    if (resultCode == VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST)
                     {
                         // キャンペーン関連ファイルの解凍
                         using (ZipFile zip1 = ZipFile.Read(SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_CampaignInfo, new ReadOptions { Encoding = System.Text.Encoding.GetEncoding("shift_jis") }))
@@ -550,7 +550,7 @@ namespace ImageViewerClient
                 catch
                 {
                     logger.Error("キャンペーン情報失敗");
-                    e.Result = -100;    //キャンペーン情報失敗
+                    e.Result = VER_UP_RESULT_CODES.FATAL_ERROR;    //キャンペーン情報失敗
                 }
                 finally
                 {
@@ -575,7 +575,7 @@ namespace ImageViewerClient
                             loadAppOrderLinkInfo,
                             file_apporderlinkinfo,
                             out cuVersion);
-                    if (resultCode == 0)
+                    if (resultCode == VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST)
                     {
                                 // ローカルの最新ファイルの追加
                                 xmlUpdater.UpDateXmlNode(localXmlDoc, "AppOrderLinkInfo", cuVersion.ToString());
@@ -615,13 +615,13 @@ namespace ImageViewerClient
             {
                 switch((int)e.Result)
                 {
-                    case 0:
+                    case VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST:
                         break;
-                    case -3000:
+                    case VER_UP_RESULT_CODES.NO_ERROR:
                         bwAutoVersionUpResult = true;
                         break;
-                    case -5000:
-                    case -3001:
+                    case VER_UP_RESULT_CODES.TIMEOUT:
+                    case VER_UP_RESULT_CODES.VUP_SERVER_CONNECTION_ERROR:
                         AlertDialog dialog = new AlertDialog();
                         DialogResult = dialog.ShowDialog();
                         DialogResult = dialog.DialogResult;
@@ -634,7 +634,7 @@ namespace ImageViewerClient
                             loAlertDialog = false;
                         }
                         break;
-                    case -3002:
+                    case VER_UP_RESULT_CODES.CANNOTCREATFILE:
                         logger.Error(Messages.GetInstance.getMessage("ASU-ASC-006-001", e.Result.ToString()));
                         Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-006-001"), MSG_TYPE.Error);
                         this.Shutdown();
@@ -690,7 +690,7 @@ namespace ImageViewerClient
         /// <returns>結果</returns>
         private int versionUpConnectionAsync(string softwareId, string version, String downLoadFile, out StringBuilder outVersion)
         {
-            int resultCode = -100;
+            int resultCode = VER_UP_RESULT_CODES.FATAL_ERROR;
             outVersion = new StringBuilder();                              //outVersion
             string proxyHost = string.Empty;                              //ホスト名
             int proxyPort = 0;                                              //port番号
