@@ -105,7 +105,7 @@ namespace ImageViewerClient
                                 //Wipeセッション開始
                                 int result = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
 
-                                if (result == 0)
+                                if (result == WIPE_RESULT_CODES.NO_ERROR)
                                 {
                                      
                                     UserAuthenticationController uac = new UserAuthenticationController();
