@@ -270,24 +270,24 @@ namespace ImageViewerClient
                 #region 各画面の処理
 
                 logger.Debug("アルバム一覧画面（UI_ALBUMLIST）orアルバム内画像表示画面（UI_ALBUMIMAGELIST）を閉じる");
-                ViewerWindow f = Application.Current.Windows.OfType<ViewerWindow>().FirstOrDefault();
-                if (f != null)
+                ViewerWindow albumWindow = Application.Current.Windows.OfType<ViewerWindow>().FirstOrDefault();
+                if (albumWindow != null)
                 {
-                    f.Close();
+                    albumWindow.Close();
                 }
 
                 logger.Debug("アプリケーション設定画面（UI_SETTING）を閉じる");
-                SettingWindow i = Application.Current.Windows.OfType<SettingWindow>().FirstOrDefault();
-                if (i != null)
+                SettingWindow settingWindow = Application.Current.Windows.OfType<SettingWindow>().FirstOrDefault();
+                if (settingWindow != null)
                 {
-                    i.Close();
+                    settingWindow.Close();
                 }
 
                 logger.Debug("ガジェット（UI_UPLOAD）を閉じる");
-                ViewerGadget u = Application.Current.Windows.OfType<ViewerGadget>().FirstOrDefault();
-                if (u != null)
+                ViewerGadget gadgetWindow = Application.Current.Windows.OfType<ViewerGadget>().FirstOrDefault();
+                if (gadgetWindow != null)
                 {
-                    u.Close();
+                    gadgetWindow.Close();
                 }
 
                 #endregion 各画面の処理
