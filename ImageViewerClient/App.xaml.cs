@@ -605,7 +605,7 @@ namespace ImageViewerClient
         private void _bwAutoVersionUp_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             logger.Info("自動バージョンアップ終了処理 開始");
-            bool loAlertDialog = true;
+            bool hideLoadingDialog = true;
             if (e.Error != null)
             {
                 // エラー時の処理
@@ -631,7 +631,7 @@ namespace ImageViewerClient
                         {
                             // 再実行
                             _bwAutoVersionUp.RunWorkerAsync();
-                            loAlertDialog = false;
+                            hideLoadingDialog = false;
                         }
                         break;
                     case VER_UP_RESULT_CODES.CANNOTCREATFILE:
@@ -653,7 +653,7 @@ namespace ImageViewerClient
             }
             finally
             {
-                if(loAlertDialog)
+                if(hideLoadingDialog)
                 {
                     _loadingDialog.Visibility = System.Windows.Visibility.Hidden;
                 }
