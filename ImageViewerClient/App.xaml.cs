@@ -105,7 +105,7 @@ namespace ImageViewerClient
                                 //Wipeセッション開始
                                 int result = new WipeConnectionController().DoWIPEConnection(WIPE_CONNECTION_HELPER_NO.START_WIPE_CONNECTION);
 
-                                if (result == 0)
+                                if (result == WIPE_RESULT_CODES.NO_ERROR)
                                 {
                                      
                                     UserAuthenticationController uac = new UserAuthenticationController();
@@ -270,24 +270,24 @@ namespace ImageViewerClient
                 #region 各画面の処理
 
                 logger.Debug("アルバム一覧画面（UI_ALBUMLIST）orアルバム内画像表示画面（UI_ALBUMIMAGELIST）を閉じる");
-                ViewerWindow f = Application.Current.Windows.OfType<ViewerWindow>().FirstOrDefault();
-                if (f != null)
+                ViewerWindow albumWindow = Application.Current.Windows.OfType<ViewerWindow>().FirstOrDefault();
+                if (albumWindow != null)
                 {
-                    f.Close();
+                    albumWindow.Close();
                 }
 
                 logger.Debug("アプリケーション設定画面（UI_SETTING）を閉じる");
-                SettingWindow i = Application.Current.Windows.OfType<SettingWindow>().FirstOrDefault();
-                if (i != null)
+                SettingWindow settingWindow = Application.Current.Windows.OfType<SettingWindow>().FirstOrDefault();
+                if (settingWindow != null)
                 {
-                    i.Close();
+                    settingWindow.Close();
                 }
 
                 logger.Debug("ガジェット（UI_UPLOAD）を閉じる");
-                ViewerGadget u = Application.Current.Windows.OfType<ViewerGadget>().FirstOrDefault();
-                if (u != null)
+                ViewerGadget gadgetWindow = Application.Current.Windows.OfType<ViewerGadget>().FirstOrDefault();
+                if (gadgetWindow != null)
                 {
-                    u.Close();
+                    gadgetWindow.Close();
                 }
 
                 #endregion 各画面の処理
@@ -373,7 +373,7 @@ namespace ImageViewerClient
         {
             logger.Info("自動バージョンアップ処理 開始");
 
-            int resultCode = -100;
+            int resultCode = VER_UP_RESULT_CODES.FATAL_ERROR;
             e.Result = 0;
 
             StringBuilder cuVersion = new StringBuilder();
@@ -428,7 +428,7 @@ namespace ImageViewerClient
 
             #endregion
 
-            if (resultCode == 0)
+            if (resultCode == VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST)
             {
                 // OS判定
                 OperatingSystem objOS = Environment.OSVersion;
@@ -454,7 +454,7 @@ namespace ImageViewerClient
                 e.Result = resultCode;
                 return;
             }
-            else if (-3000 == resultCode)
+            else if (VER_UP_RESULT_CODES.NO_ERROR == resultCode)
             {
                 // 最新
 
@@ -502,7 +502,7 @@ namespace ImageViewerClient
                             loadCampaignInfo,
                             SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_CampaignInfo,
                             out cuVersion);
-                    if (resultCode == 0)
+                    if (resultCode == VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST)
                     {
                         // キャンペーン関連ファイルの解凍
                         using (ZipFile zip1 = ZipFile.Read(SettingFilesValue.GetInstance.VerUp_DownloadPath + "\\" + SettingFilesValue.GetInstance.VerUp_FileName_CampaignInfo, new ReadOptions { Encoding = System.Text.Encoding.GetEncoding("shift_jis") }))
@@ -550,7 +550,7 @@ namespace ImageViewerClient
                 catch
                 {
                     logger.Error("キャンペーン情報失敗");
-                    e.Result = -100;    //キャンペーン情報失敗
+                    e.Result = VER_UP_RESULT_CODES.FATAL_ERROR;    //キャンペーン情報失敗
                 }
                 finally
                 {
@@ -575,7 +575,7 @@ namespace ImageViewerClient
                             loadAppOrderLinkInfo,
                             file_apporderlinkinfo,
                             out cuVersion);
-                    if (resultCode == 0)
+                    if (resultCode == VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST)
                     {
                                 // ローカルの最新ファイルの追加
                                 xmlUpdater.UpDateXmlNode(localXmlDoc, "AppOrderLinkInfo", cuVersion.ToString());
@@ -605,7 +605,7 @@ namespace ImageViewerClient
         private void _bwAutoVersionUp_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             logger.Info("自動バージョンアップ終了処理 開始");
-            bool loAlertDialog = true;
+            bool hideLoadingDialog = true;
             if (e.Error != null)
             {
                 // エラー時の処理
@@ -615,13 +615,13 @@ namespace ImageViewerClient
             {
                 switch((int)e.Result)
                 {
-                    case 0:
+                    case VER_UP_RESULT_CODES.NO_ERROR_NEWEST_MODULE_EXIST:
                         break;
-                    case -3000:
+                    case VER_UP_RESULT_CODES.NO_ERROR:
                         bwAutoVersionUpResult = true;
                         break;
-                    case -5000:
-                    case -3001:
+                    case VER_UP_RESULT_CODES.TIMEOUT:
+                    case VER_UP_RESULT_CODES.VUP_SERVER_CONNECTION_ERROR:
                         AlertDialog dialog = new AlertDialog();
                         DialogResult = dialog.ShowDialog();
                         DialogResult = dialog.DialogResult;
@@ -631,10 +631,10 @@ namespace ImageViewerClient
                         {
                             // 再実行
                             _bwAutoVersionUp.RunWorkerAsync();
-                            loAlertDialog = false;
+                            hideLoadingDialog = false;
                         }
                         break;
-                    case -3002:
+                    case VER_UP_RESULT_CODES.CANNOTCREATFILE:
                         logger.Error(Messages.GetInstance.getMessage("ASU-ASC-006-001", e.Result.ToString()));
                         Messages.GetInstance.ShowMsg(Messages.GetInstance.getMessage("ASU-ASC-006-001"), MSG_TYPE.Error);
                         this.Shutdown();
@@ -653,7 +653,7 @@ namespace ImageViewerClient
             }
             finally
             {
-                if(loAlertDialog)
+                if(hideLoadingDialog)
                 {
                     _loadingDialog.Visibility = System.Windows.Visibility.Hidden;
                 }
@@ -690,7 +690,7 @@ namespace ImageViewerClient
         /// <returns>結果</returns>
         private int versionUpConnectionAsync(string softwareId, string version, String downLoadFile, out StringBuilder outVersion)
         {
-            int resultCode = -100;
+            int resultCode = VER_UP_RESULT_CODES.FATAL_ERROR;
             outVersion = new StringBuilder();                              //outVersion
             string proxyHost = string.Empty;                              //ホスト名
             int proxyPort = 0;                                              //port番号
