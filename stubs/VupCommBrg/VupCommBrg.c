@@ -1,6 +1,6 @@
 /*
  * Stand-in for VupCommBrg.dll, the vendor's native version-up library that
- * VupConnectionHelper (003 ConnectionHelper/VersionUp) imports with
+ * VupConnectionHelper (GadgetModel/ConnectionHelper/VersionUp) imports with
  * [DllImport(".\\VupCommBrg.dll")]. The real library is not in the source; this
  * is own code written from the caller's signature and its VupErrorCodeList /
  * ErrorConvert. It exports the one function the code imports,
