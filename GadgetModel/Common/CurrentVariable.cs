@@ -49,7 +49,7 @@ namespace ImageViewerClient.GadgetModel.Common
         /// <summary>中止の最後に実施したアルバムID</summary>
         private string preAlbumID;
 
-        /// <summary>乾杯メッセージ表示フラグ「1」：表示する「0」：表示しない</summary>
+        /// <summary>バルーンメッセージ表示フラグ「1」：表示する「0」：表示しない</summary>
         private int balloonVisibleFlg;
 
         /// <summary>画像アップロード情報</summary>
@@ -58,7 +58,7 @@ namespace ImageViewerClient.GadgetModel.Common
         /// <summary>アップロード未処理リスト情報</summary>
         private List<UnUpLoadFile> lstUnUploadFileInfo = new List<UnUpLoadFile>();
 
-        /// <summary>乾杯アプリケーションの外部表示用ポインタ</summary>
+        /// <summary>バルーンアプリケーションの外部表示用ポインタ</summary>
         private NotifyIcon notifyIcon = null;
 
         /// <summary>セッションID</summary>
@@ -229,7 +229,7 @@ namespace ImageViewerClient.GadgetModel.Common
         }
 
         /// <summary>
-        /// 乾杯メッセージ表示フラグ
+        /// バルーンメッセージ表示フラグ
         /// </summary>
         public int BalloonVisibleFlg
         {
@@ -301,7 +301,7 @@ namespace ImageViewerClient.GadgetModel.Common
         }
 
         /// <summary>
-        /// 乾杯アプリケーションの外部表示用ポインタ
+        /// バルーンアプリケーションの外部表示用ポインタ
         /// </summary>
         public NotifyIcon NotifyIcon
         {
@@ -658,7 +658,7 @@ namespace ImageViewerClient.GadgetModel.Common
                     //中止の最後に実施したアルバムの取得
                     PreAlbumID = xmlDoc.GetElementsByTagName("PreviousAlbumID").Item(0).InnerText;
 
-                    //乾杯メッセージの取得
+                    //バルーンメッセージの取得
                     BalloonVisibleFlg = BALLOON_VISIBLE_FLG.VISIBLE;
                     // Defaults to 1 (show) when the text is not a number. Any integer is taken as
                     // it is, not only 0 or 1.
@@ -690,7 +690,7 @@ namespace ImageViewerClient.GadgetModel.Common
                     // アップロード未処理リストファイル名
                     ImageUploadInfo.UnUploadFile = ImageUploadInfo.UnUploadFolder + "\\" + UserInfo.UserID +
                         ConfigurationManager.AppSettings["UnUploadFileExts"];
-                    // 乾杯アプリケーションの外部表示用ポインタ
+                    // バルーンアプリケーションの外部表示用ポインタ
                     notifyIcon = new NotifyIcon();
                     //既起動済みのViewerGadget画面左上の座標の取得
                     if (xmlDoc.GetElementsByTagName("PreviousViewerGadgetLeftLocation").Count != 0)
