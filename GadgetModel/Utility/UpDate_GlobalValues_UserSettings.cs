@@ -81,7 +81,7 @@ namespace ImageViewerClient.GadgetModel.Utility
                 CurrentVariable.GetInstance.ProxyInfo.NetHost = host;
                 CurrentVariable.GetInstance.ProxyInfo.NetPort = intPort;
                 CurrentVariable.GetInstance.ProxyInfo.NetID = id;
-                CurrentVariable.GetInstance.ProxyInfo.NetPW = password;
+                CurrentVariable.GetInstance.ProxyInfo.NetPW = password ?? string.Empty;
                 CurrentVariable.GetInstance.ProxyInfo.UseFlg = PROXY_USE_FLG.USE;
                 CurrentVariable.GetInstance.ProxyInfo.PreviousHost = CurrentVariable.GetInstance.ProxyInfo.NetHost;
                 CurrentVariable.GetInstance.ProxyInfo.PreviousPort = CurrentVariable.GetInstance.ProxyInfo.NetPort;
